@@ -554,7 +554,7 @@ namespace vxlapi_NET
                     break;
 
                 case XLDefine.XL_FlexRay_EventTags.XL_FR_RX_FRAME:
-                    tempXLFRevent.tagData.frRxFrame.flags = (XLDefine.XL_FlexRay_FrameFlags)Extract_USHORT(byteArray, 32);
+                    tempXLFRevent.tagData.frRxFrame.flags = Extract_USHORT(byteArray, 32);
                     tempXLFRevent.tagData.frRxFrame.headerCRC = Extract_USHORT(byteArray, 34);
                     tempXLFRevent.tagData.frRxFrame.slotID = Extract_USHORT(byteArray, 36);
                     tempXLFRevent.tagData.frRxFrame.cycleCount = Extract_BYTE(byteArray, 38);
@@ -566,7 +566,7 @@ namespace vxlapi_NET
                     break;
 
                 case XLDefine.XL_FlexRay_EventTags.XL_FR_TXACK_FRAME:
-                    tempXLFRevent.tagData.frTxAckFrame.flags = (XLDefine.XL_FlexRay_FrameFlags)Extract_USHORT(byteArray, 32);
+                    tempXLFRevent.tagData.frTxAckFrame.flags = Extract_USHORT(byteArray, 32);
                     tempXLFRevent.tagData.frTxAckFrame.headerCRC = Extract_USHORT(byteArray, 34);
                     tempXLFRevent.tagData.frTxAckFrame.slotID = Extract_USHORT(byteArray, 36);
                     tempXLFRevent.tagData.frTxAckFrame.cycleCount = Extract_BYTE(byteArray, 38);
@@ -578,7 +578,7 @@ namespace vxlapi_NET
                     break;
 
                 case XLDefine.XL_FlexRay_EventTags.XL_FR_INVALID_FRAME:
-                    tempXLFRevent.tagData.frInvalidFrame.flags = (XLDefine.XL_FlexRay_FrameFlags)Extract_USHORT(byteArray, 32);
+                    tempXLFRevent.tagData.frInvalidFrame.flags = Extract_USHORT(byteArray, 32);
                     tempXLFRevent.tagData.frInvalidFrame.headerCRC = Extract_USHORT(byteArray, 34);
                     tempXLFRevent.tagData.frInvalidFrame.slotID = Extract_USHORT(byteArray, 36);
                     tempXLFRevent.tagData.frInvalidFrame.cycleCount = Extract_BYTE(byteArray, 38);

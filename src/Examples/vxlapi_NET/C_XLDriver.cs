@@ -28,19 +28,19 @@ namespace vxlapi_NET
             }
             else
             {
-                filepathname = System.IO.Path.GetDirectoryName(assembly.Location) + "\\" + filename;
+                filepathname = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(assembly.Location), filename);
             }
             found = checkFile(filepathname);
             if (found)
                 return filepathname;
             
             // Try to get it from the system directory
-            filepathname = Environment.GetFolderPath(Environment.SpecialFolder.System) + @"\" + filename;
+            filepathname = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.System), filename);
             found = checkFile(filepathname);
             if (found)
                 return filepathname;
 
-            return filepathname;
+            return "";
         }
 
         internal C_XLapiLoader()
