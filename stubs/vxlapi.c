@@ -7,14 +7,22 @@
  */
 #include <stdint.h>
 #include <stdio.h>
+#include <stdlib.h>
 #include <string.h>
+#include <time.h>
+#include <unistd.h>
+#include <sys/eventfd.h>
 
 typedef short XLstatus;
 typedef unsigned long long XLaccess;
 
 enum {
-    XL_SUCCESS = 0, XL_ERR_INVALID_PORT = 118, XL_ERROR = 255
+    XL_SUCCESS = 0, XL_ERR_QUEUE_IS_EMPTY = 10, XL_ERR_INVALID_ACCESS = 112, XL_ERR_PORT_IS_OFFLINE = 113,
+    XL_ERR_INVALID_PORT = 118, XL_ERR_INVALID_CHANNEL_MASK = 204, XL_ERROR = 255
 };
+
+/* event tags of the 48-byte XLevent */
+enum { XL_RECEIVE_MSG = 0x01, XL_CHIP_STATE = 0x04, XL_TIMER = 0x08, XL_TRANSMIT_MSG = 0x0A, XL_SYNC_PULSE = 0x0B };
 
 enum { BUS_CAN = 0x1, BUS_LIN = 0x2, BUS_FLEXRAY = 0x4, BUS_DAIO = 0x40, BUS_ETHERNET = 0x1000, BUS_A429 = 0x2000 };
 
@@ -23,6 +31,11 @@ enum { BUS_CAN = 0x1, BUS_LIN = 0x2, BUS_FLEXRAY = 0x4, BUS_DAIO = 0x40, BUS_ETH
 #define DRIVER_VERSION 0x0B020005u   /* 11.2.5 */
 #define CONFIG_SIZE 14576
 #define CHANNEL_SIZE 227
+#define MAX_PORTS 16
+#define XL_EVENT_SIZE 48
+#define XL_ACTIVATE_RESET_CLOCK 8
+#define XL_CHIPSTAT_ERROR_ACTIVE 0x08
+#define XL_SET_TIMESYNC_OFF 2
 
 typedef struct {
     unsigned busType;
@@ -35,14 +48,36 @@ typedef struct {
     unsigned appChannel, busType, hwType, hwIndex, hwChannel;
 } appl_config_t;
 
+typedef struct event {
+    struct event *next;
+    int size;
+    uint8_t bytes[];
+} event_t;
+
+typedef struct {
+    int open;
+    unsigned busType, interfaceVersion;
+    XLaccess accessMask, initMask, activeMask;
+    unsigned rxQueueSize, queuedBytes, queuedEvents;
+    event_t *head, *tail;
+    int notifyHandle, signaled;
+    uint64_t timeBase, timerRate, nextTimer;
+} port_t;
+
 static channel_t channels[CHANNEL_COUNT];
+static port_t ports[MAX_PORTS];
 static appl_config_t applConfigs[64];
 static int applConfigCount;
 static int driverOpenCount;
+static uint64_t driverTimeBase;
+static unsigned globalTimeSync = XL_SET_TIMESYNC_OFF;
 
 static const unsigned busOfHwIndex[] = { BUS_CAN, BUS_LIN, BUS_FLEXRAY, BUS_ETHERNET, BUS_A429, BUS_DAIO };
 static const char *busNameOfHwIndex[] = { "CAN", "LIN", "FlexRay", "Ethernet", "A429", "DAIO" };
 
+static uint32_t get32(const uint8_t *p) { uint32_t v; memcpy(&v, p, 4); return v; }
+static uint16_t get16(const uint8_t *p) { uint16_t v; memcpy(&v, p, 2); return v; }
+static uint64_t get64(const uint8_t *p) { uint64_t v; memcpy(&v, p, 8); return v; }
 static void put32(uint8_t *p, uint32_t v) { memcpy(p, &v, 4); }
 static void put64(uint8_t *p, uint64_t v) { memcpy(p, &v, 8); }
 
@@ -58,17 +93,132 @@ static void init_channels(void)
     }
 }
 
+static uint64_t now_ns(void)
+{
+    struct timespec ts;
+    clock_gettime(CLOCK_MONOTONIC, &ts);
+    return (uint64_t)ts.tv_sec * 1000000000u + (uint64_t)ts.tv_nsec;
+}
+
+/* The channels of one bus type, as an access mask. */
+static XLaccess bus_mask(unsigned busType)
+{
+    XLaccess mask = 0;
+    for (int i = 0; i < CHANNEL_COUNT; i++)
+        if (channels[i].busType == busType)
+            mask |= 1ull << i;
+    return mask;
+}
+
+static port_t *get_port(int portHandle)
+{
+    return portHandle >= 0 && portHandle < MAX_PORTS && ports[portHandle].open ? &ports[portHandle] : NULL;
+}
+
+static int first_channel(XLaccess mask)
+{
+    return mask ? __builtin_ctzll(mask) : 0;
+}
+
+static uint64_t port_time(const port_t *p)
+{
+    return now_ns() - p->timeBase;
+}
+
+/* The notification handle is signalled while the queue holds events. */
+static void update_signal(port_t *p)
+{
+    uint64_t value = 1;
+    if (p->notifyHandle < 0 || (p->queuedEvents > 0) == p->signaled)
+        return;
+    if (p->signaled)
+        (void)!read(p->notifyHandle, &value, sizeof value);
+    else
+        (void)!write(p->notifyHandle, &value, sizeof value);
+    p->signaled = !p->signaled;
+}
+
+/* Queues an event unless the port's queue has no room left for its bytes. */
+static void push_event(port_t *p, const uint8_t *bytes, int size)
+{
+    if (p->queuedBytes + (unsigned)size > p->rxQueueSize)
+        return;
+    event_t *e = malloc(sizeof *e + (size_t)size);
+    e->next = NULL;
+    e->size = size;
+    memcpy(e->bytes, bytes, (size_t)size);
+    if (p->tail) p->tail->next = e; else p->head = e;
+    p->tail = e;
+    p->queuedBytes += (unsigned)size;
+    p->queuedEvents++;
+    update_signal(p);
+}
+
+/* Pops the oldest event into buffer (at most max bytes); 0 when the queue is empty. */
+static int pop_event(port_t *p, uint8_t *buffer, int max)
+{
+    event_t *e = p->head;
+    if (e == NULL)
+        return 0;
+    p->head = e->next;
+    if (p->head == NULL) p->tail = NULL;
+    p->queuedBytes -= (unsigned)e->size;
+    p->queuedEvents--;
+    memcpy(buffer, e->bytes, (size_t)(e->size < max ? e->size : max));
+    free(e);
+    update_signal(p);
+    return 1;
+}
+
+static void flush_queue(port_t *p)
+{
+    uint8_t scratch[1];
+    while (pop_event(p, scratch, 0))
+        ;
+}
+
+/* Queues a 48-byte XLevent with the port's timestamp. */
+static void push_xl_event(port_t *p, uint8_t *ev, int channel)
+{
+    ev[1] = (uint8_t)channel;
+    put64(ev + 8, port_time(p));
+    push_event(p, ev, XL_EVENT_SIZE);
+}
+
+/* Events that the virtual hardware produces by itself are made when the queue is looked at. */
+static void pump(port_t *p)
+{
+    uint64_t now = now_ns();
+    if (p->timerRate && now >= p->nextTimer) {
+        uint8_t ev[XL_EVENT_SIZE] = { XL_TIMER };
+        push_xl_event(p, ev, first_channel(p->accessMask));
+        p->nextTimer = now + p->timerRate;
+    }
+}
+
+static void close_port(port_t *p)
+{
+    flush_queue(p);
+    if (p->notifyHandle >= 0)
+        close(p->notifyHandle);
+    memset(p, 0, sizeof *p);
+}
+
 XLstatus xlOpenDriver(void)
 {
-    if (driverOpenCount++ == 0)
+    if (driverOpenCount++ == 0) {
         init_channels();
+        driverTimeBase = now_ns();
+    }
     return XL_SUCCESS;
 }
 
 XLstatus xlCloseDriver(void)
 {
-    if (driverOpenCount > 0)
-        driverOpenCount--;
+    if (driverOpenCount > 0 && --driverOpenCount == 0)
+        for (int i = 0; i < MAX_PORTS; i++)
+            if (ports[i].open)
+                close_port(&ports[i]);
     return XL_SUCCESS;
 }
 
@@ -183,4 +333,265 @@ const char *xlGetErrorString(XLstatus status)
         if (names[i].code == status)
             return names[i].name;
     return "XL_ERROR";
+}
+
+/* ---- ports, queues and time ---- */
+
+XLstatus xlOpenPort(int *portHandle, const char *userName, XLaccess accessMask, XLaccess *permissionMask,
+                    unsigned rxQueueSize, unsigned interfaceVersion, unsigned busType)
+{
+    (void)userName;
+    XLaccess channelsOfPort = accessMask & bus_mask(busType);
+    int free = 0;
+    while (free < MAX_PORTS && ports[free].open)
+        free++;
+    *portHandle = -1;
+    if (channelsOfPort == 0 || free == MAX_PORTS)
+        return XL_ERR_INVALID_CHANNEL_MASK;
+    XLaccess initHeld = 0;
+    for (int i = 0; i < MAX_PORTS; i++)
+        if (ports[i].open)
+            initHeld |= ports[i].initMask;
+    port_t *p = &ports[free];
+    memset(p, 0, sizeof *p);
+    p->open = 1;
+    p->busType = busType;
+    p->interfaceVersion = interfaceVersion;
+    p->accessMask = channelsOfPort;
+    p->initMask = *permissionMask & channelsOfPort & ~initHeld;
+    p->rxQueueSize = rxQueueSize;
+    p->notifyHandle = -1;
+    p->timeBase = driverTimeBase;
+    *permissionMask = p->initMask;
+    *portHandle = free;
+    return XL_SUCCESS;
+}
+
+XLstatus xlClosePort(int portHandle)
+{
+    port_t *p = get_port(portHandle);
+    if (p == NULL)
+        return XL_ERR_INVALID_PORT;
+    close_port(p);
+    return XL_SUCCESS;
+}
+
+XLstatus xlActivateChannel(int portHandle, XLaccess accessMask, unsigned busType, unsigned flags)
+{
+    (void)busType;
+    port_t *p = get_port(portHandle);
+    if (p == NULL)
+        return XL_ERR_INVALID_PORT;
+    if ((accessMask & p->accessMask) == 0)
+        return XL_ERR_INVALID_ACCESS;
+    p->activeMask |= accessMask & p->accessMask;
+    if (flags & XL_ACTIVATE_RESET_CLOCK)
+        p->timeBase = now_ns();
+    return XL_SUCCESS;
+}
+
+XLstatus xlDeactivateChannel(int portHandle, XLaccess accessMask)
+{
+    port_t *p = get_port(portHandle);
+    if (p == NULL)
+        return XL_ERR_INVALID_PORT;
+    p->activeMask &= ~accessMask;
+    return XL_SUCCESS;
+}
+
+XLstatus xlSetNotification(int portHandle, int *handle, int queueLevel)
+{
+    (void)queueLevel;
+    port_t *p = get_port(portHandle);
+    if (p == NULL)
+        return XL_ERR_INVALID_PORT;
+    if (p->notifyHandle < 0) {
+        p->notifyHandle = eventfd(0, EFD_NONBLOCK);
+        p->signaled = 0;
+        update_signal(p);
+    }
+    *handle = p->notifyHandle;
+    return XL_SUCCESS;
+}
+
+XLstatus xlFlushReceiveQueue(int portHandle)
+{
+    port_t *p = get_port(portHandle);
+    if (p == NULL)
+        return XL_ERR_INVALID_PORT;
+    flush_queue(p);
+    return XL_SUCCESS;
+}
+
+XLstatus xlGetReceiveQueueLevel(int portHandle, int *level)
+{
+    port_t *p = get_port(portHandle);
+    if (p == NULL)
+        return XL_ERR_INVALID_PORT;
+    pump(p);
+    *level = (int)p->queuedEvents;
+    return XL_SUCCESS;
+}
+
+XLstatus xlReceive(int portHandle, unsigned *eventCount, uint8_t *events)
+{
+    port_t *p = get_port(portHandle);
+    if (p == NULL)
+        return XL_ERR_INVALID_PORT;
+    pump(p);
+    unsigned n = 0;
+    while (n < *eventCount && pop_event(p, events + n * XL_EVENT_SIZE, XL_EVENT_SIZE))
+        n++;
+    *eventCount = n;
+    return n ? XL_SUCCESS : XL_ERR_QUEUE_IS_EMPTY;
+}
+
+XLstatus xlSetTimerRate(int portHandle, unsigned timerRate)
+{
+    port_t *p = get_port(portHandle);
+    if (p == NULL)
+        return XL_ERR_INVALID_PORT;
+    p->timerRate = timerRate;
+    p->nextTimer = now_ns() + timerRate;
+    return XL_SUCCESS;
+}
+
+XLstatus xlSetTimerRateAndChannel(int portHandle, XLaccess *timerChannelMask, unsigned *timerRate)
+{
+    port_t *p = get_port(portHandle);
+    if (p == NULL)
+        return XL_ERR_INVALID_PORT;
+    *timerChannelMask &= p->accessMask;
+    return xlSetTimerRate(portHandle, *timerRate);
+}
+
+XLstatus xlResetClock(int portHandle)
+{
+    port_t *p = get_port(portHandle);
+    if (p == NULL)
+        return XL_ERR_INVALID_PORT;
+    p->timeBase = now_ns();
+    return XL_SUCCESS;
+}
+
+XLstatus xlGetSyncTime(int portHandle, uint64_t *time)
+{
+    port_t *p = get_port(portHandle);
+    if (p == NULL)
+        return XL_ERR_INVALID_PORT;
+    *time = port_time(p);
+    return XL_SUCCESS;
+}
+
+XLstatus xlGenerateSyncPulse(int portHandle, XLaccess accessMask)
+{
+    port_t *p = get_port(portHandle);
+    if (p == NULL)
+        return XL_ERR_INVALID_PORT;
+    XLaccess bus = bus_mask(p->busType);
+    if ((accessMask & p->accessMask) == 0)
+        return XL_ERR_INVALID_ACCESS;
+    for (int i = 0; i < MAX_PORTS; i++) {
+        port_t *q = &ports[i];
+        if (!q->open || (q->activeMask & bus) == 0)
+            continue;
+        uint8_t ev[XL_EVENT_SIZE] = { XL_SYNC_PULSE };
+        ev[16] = (uint8_t)(q == p ? 1 : 0);   /* pulse code: our own pulse or an external one */
+        put64(ev + 17, port_time(q));
+        push_xl_event(q, ev, first_channel(q->activeMask & bus));
+    }
+    return XL_SUCCESS;
+}
+
+XLstatus xlSetGlobalTimeSync(unsigned newValue, unsigned *previousValue)
+{
+    *previousValue = globalTimeSync;
+    if (newValue != 0)
+        globalTimeSync = newValue;
+    return XL_SUCCESS;
+}
+
+const char *xlGetEventString(const uint8_t *ev)
+{
+    static char text[256];
+    static const char *tags[] = { [XL_RECEIVE_MSG] = "RX_MSG", [XL_CHIP_STATE] = "CHIP_STATE", [XL_TIMER] = "TIMER",
+                                  [XL_TRANSMIT_MSG] = "TX_MSG", [XL_SYNC_PULSE] = "SYNC_PULSE" };
+    uint8_t tag = ev[0];
+    const char *name = tag < sizeof tags / sizeof tags[0] && tags[tag] ? tags[tag] : "EVENT";
+    int n = snprintf(text, sizeof text, "%s tag=0x%02X c=%u, t=%llu", name, tag, ev[1], (unsigned long long)get64(ev + 8));
+    if (tag == XL_RECEIVE_MSG || tag == XL_TRANSMIT_MSG) {
+        unsigned dlc = get16(ev + 22);
+        n += snprintf(text + n, sizeof text - (size_t)n, ", id=%X l=%u, ", get32(ev + 16), dlc);
+        for (unsigned i = 0; i < dlc && i < 8; i++)
+            n += snprintf(text + n, sizeof text - (size_t)n, "%02X", ev[32 + i]);
+        snprintf(text + n, sizeof text - (size_t)n, " flags=0x%X", get16(ev + 20));
+    } else if (tag == XL_CHIP_STATE) {
+        snprintf(text + n, sizeof text - (size_t)n, ", busStatus=0x%02X, txErr=%u, rxErr=%u", ev[16], ev[17], ev[18]);
+    }
+    return text;
+}
+
+/* ---- CAN ---- */
+
+/* Puts a classic CAN frame from channel `from` of port `sender` on the bus. */
+static void can_deliver(port_t *sender, int from, const uint8_t *tx)
+{
+    XLaccess bus = bus_mask(BUS_CAN);
+    for (int i = 0; i < MAX_PORTS; i++) {
+        port_t *q = &ports[i];
+        if (!q->open || q == sender)
+            continue;
+        XLaccess receivers = q->activeMask & bus & ~(1ull << from);
+        for (int r = 0; r < CHANNEL_COUNT; r++) {
+            if (!(receivers & (1ull << r)))
+                continue;
+            uint8_t ev[XL_EVENT_SIZE] = { XL_RECEIVE_MSG };
+            memcpy(ev + 16, tx + 16, 8);          /* id, flags, dlc */
+            memcpy(ev + 32, tx + 32, 8);          /* data */
+            push_xl_event(q, ev, r);
+        }
+    }
+}
+
+XLstatus xlCanTransmit(int portHandle, XLaccess accessMask, unsigned *messageCount, const uint8_t *events)
+{
+    port_t *p = get_port(portHandle);
+    if (p == NULL)
+        return XL_ERR_INVALID_PORT;
+    XLaccess senders = accessMask & p->activeMask & bus_mask(BUS_CAN);
+    if (senders == 0)
+        return XL_ERR_PORT_IS_OFFLINE;
+    unsigned sent = 0;
+    for (unsigned i = 0; i < *messageCount; i++) {
+        const uint8_t *tx = events + i * XL_EVENT_SIZE;
+        if (tx[0] != XL_TRANSMIT_MSG)
+            continue;
+        for (int c = 0; c < CHANNEL_COUNT; c++)
+            if (senders & (1ull << c))
+                can_deliver(p, c, tx);
+        sent++;
+    }
+    *messageCount = sent;
+    return XL_SUCCESS;
+}
+
+XLstatus xlCanFlushTransmitQueue(int portHandle, XLaccess accessMask)
+{
+    (void)accessMask;
+    return get_port(portHandle) ? XL_SUCCESS : XL_ERR_INVALID_PORT;
+}
+
+XLstatus xlCanRequestChipState(int portHandle, XLaccess accessMask)
+{
+    port_t *p = get_port(portHandle);
+    if (p == NULL)
+        return XL_ERR_INVALID_PORT;
+    for (int c = 0; c < CHANNEL_COUNT; c++) {
+        if (!(accessMask & p->accessMask & (1ull << c)))
+            continue;
+        uint8_t ev[XL_EVENT_SIZE] = { XL_CHIP_STATE };
+        ev[16] = XL_CHIPSTAT_ERROR_ACTIVE;    /* tx and rx error counters 0 */
+        push_xl_event(p, ev, c);
+    }
+    return XL_SUCCESS;
 }
