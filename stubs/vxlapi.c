@@ -18,7 +18,7 @@ typedef unsigned long long XLaccess;
 
 enum {
     XL_SUCCESS = 0, XL_ERR_QUEUE_IS_EMPTY = 10, XL_ERR_INVALID_ACCESS = 112, XL_ERR_PORT_IS_OFFLINE = 113,
-    XL_ERR_INVALID_PORT = 118, XL_ERR_INVALID_CHANNEL_MASK = 204, XL_ERROR = 255
+    XL_ERR_INVALID_PORT = 118, XL_ERR_INIT_ACCESS_MISSING = 158, XL_ERR_INVALID_CHANNEL_MASK = 204, XL_ERROR = 255
 };
 
 /* event tags of the 48-byte XLevent */
@@ -36,11 +36,20 @@ enum { BUS_CAN = 0x1, BUS_LIN = 0x2, BUS_FLEXRAY = 0x4, BUS_DAIO = 0x40, BUS_ETH
 #define XL_ACTIVATE_RESET_CLOCK 8
 #define XL_CHIPSTAT_ERROR_ACTIVE 0x08
 #define XL_SET_TIMESYNC_OFF 2
+#define XL_OUTPUT_MODE_NORMAL 1
+#define XL_CAN_STD 1
+#define XL_CAN_EXT 2
+#define XL_CAN_EXT_MSG_ID 0x80000000u
+#define XL_CAN_MSG_FLAG_ERROR_FRAME 0x01
+#define XL_CAN_MSG_FLAG_TX_COMPLETED 0x40
+#define XL_CAN_MSG_FLAG_TX_REQUEST 0x80
 
 typedef struct {
     unsigned busType;
     uint32_t bitrate;
     uint8_t sjw, tseg1, tseg2, sam, outputMode;
+    uint8_t stdClosed[0x800 / 8];              /* acceptance filter: one bit per standard id */
+    uint32_t extCode, extMask;
 } channel_t;
 
 typedef struct {
@@ -62,6 +71,7 @@ typedef struct {
     event_t *head, *tail;
     int notifyHandle, signaled;
     uint64_t timeBase, timerRate, nextTimer;
+    unsigned txReceipts, txRequests, noErrorFrames, noChipStates;
 } port_t;
 
 static channel_t channels[CHANNEL_COUNT];
@@ -77,6 +87,7 @@ static const char *busNameOfHwIndex[] = { "CAN", "LIN", "FlexRay", "Ethernet", "
 
 static uint32_t get32(const uint8_t *p) { uint32_t v; memcpy(&v, p, 4); return v; }
 static uint16_t get16(const uint8_t *p) { uint16_t v; memcpy(&v, p, 2); return v; }
+static void put16(uint8_t *p, uint16_t v) { memcpy(p, &v, 2); }
 static uint64_t get64(const uint8_t *p) { uint64_t v; memcpy(&v, p, 8); return v; }
 static void put32(uint8_t *p, uint32_t v) { memcpy(p, &v, 4); }
 static void put64(uint8_t *p, uint64_t v) { memcpy(p, &v, 8); }
@@ -533,23 +544,58 @@ const char *xlGetEventString(const uint8_t *ev)
 
 /* ---- CAN ---- */
 
+/* Init access of the port on every channel of mask, or the status that says it is missing. */
+static XLstatus check_init(const port_t *p, XLaccess mask)
+{
+    if (p == NULL)
+        return XL_ERR_INVALID_PORT;
+    if ((mask & p->accessMask) == 0)
+        return XL_ERR_INVALID_ACCESS;
+    return (mask & p->accessMask & ~p->initMask) ? XL_ERR_INIT_ACCESS_MISSING : XL_SUCCESS;
+}
+
+static int can_accepts(const channel_t *c, uint32_t id)
+{
+    if (id & XL_CAN_EXT_MSG_ID)
+        return ((id ^ c->extCode) & c->extMask & 0x1FFFFFFFu) == 0;
+    return id < 0x800 && !(c->stdClosed[id / 8] & (1 << (id % 8)));
+}
+
+static void can_open_std(channel_t *c, uint32_t first, uint32_t last, int open)
+{
+    for (uint32_t id = first; id <= last && id < 0x800; id++) {
+        if (open) c->stdClosed[id / 8] &= (uint8_t)~(1 << (id % 8));
+        else c->stdClosed[id / 8] |= (uint8_t)(1 << (id % 8));
+    }
+}
+
+static void can_echo(port_t *p, int from, const uint8_t *tx, uint16_t flag)
+{
+    uint8_t ev[XL_EVENT_SIZE] = { XL_RECEIVE_MSG };
+    memcpy(ev + 16, tx + 16, 8);                  /* id, flags, dlc */
+    memcpy(ev + 32, tx + 32, 8);                  /* data */
+    put16(ev + 20, get16(ev + 20) | flag);
+    push_xl_event(p, ev, from);
+}
+
 /* Puts a classic CAN frame from channel `from` of port `sender` on the bus. */
 static void can_deliver(port_t *sender, int from, const uint8_t *tx)
 {
+    if (channels[from].outputMode != XL_OUTPUT_MODE_NORMAL)
+        return;
+    if (sender->txRequests)
+        can_echo(sender, from, tx, XL_CAN_MSG_FLAG_TX_REQUEST);
+    if (sender->txReceipts)
+        can_echo(sender, from, tx, XL_CAN_MSG_FLAG_TX_COMPLETED);
     XLaccess bus = bus_mask(BUS_CAN);
     for (int i = 0; i < MAX_PORTS; i++) {
         port_t *q = &ports[i];
-        if (!q->open || q == sender)
+        if (!q->open || q == sender || (q->noErrorFrames && (get16(tx + 20) & XL_CAN_MSG_FLAG_ERROR_FRAME)))
             continue;
         XLaccess receivers = q->activeMask & bus & ~(1ull << from);
-        for (int r = 0; r < CHANNEL_COUNT; r++) {
-            if (!(receivers & (1ull << r)))
-                continue;
-            uint8_t ev[XL_EVENT_SIZE] = { XL_RECEIVE_MSG };
-            memcpy(ev + 16, tx + 16, 8);          /* id, flags, dlc */
-            memcpy(ev + 32, tx + 32, 8);          /* data */
-            push_xl_event(q, ev, r);
-        }
+        for (int r = 0; r < CHANNEL_COUNT; r++)
+            if ((receivers & (1ull << r)) && can_accepts(&channels[r], get32(tx + 16)))
+                can_echo(q, r, tx, 0);
     }
 }
 
@@ -587,11 +633,117 @@ XLstatus xlCanRequestChipState(int portHandle, XLaccess accessMask)
     if (p == NULL)
         return XL_ERR_INVALID_PORT;
     for (int c = 0; c < CHANNEL_COUNT; c++) {
-        if (!(accessMask & p->accessMask & (1ull << c)))
+        if (p->noChipStates || !(accessMask & p->accessMask & (1ull << c)))
             continue;
         uint8_t ev[XL_EVENT_SIZE] = { XL_CHIP_STATE };
         ev[16] = XL_CHIPSTAT_ERROR_ACTIVE;    /* tx and rx error counters 0 */
         push_xl_event(p, ev, c);
     }
     return XL_SUCCESS;
+}
+
+/* ---- CAN channel setup and acceptance filter ---- */
+
+/* Applies the bus params to every channel of the port in mask, once init access is checked. */
+static XLstatus can_set_params(int portHandle, XLaccess mask, uint32_t bitrate, int sjw, int tseg1, int tseg2, int sam)
+{
+    port_t *p = get_port(portHandle);
+    XLstatus status = check_init(p, mask);
+    if (status != XL_SUCCESS)
+        return status;
+    for (int i = 0; i < CHANNEL_COUNT; i++) {
+        if (!(mask & p->accessMask & (1ull << i)))
+            continue;
+        channel_t *c = &channels[i];
+        c->bitrate = bitrate;
+        if (sjw >= 0) {
+            c->sjw = (uint8_t)sjw; c->tseg1 = (uint8_t)tseg1; c->tseg2 = (uint8_t)tseg2; c->sam = (uint8_t)sam;
+        }
+    }
+    return XL_SUCCESS;
+}
+
+XLstatus xlCanSetChannelBitrate(int portHandle, XLaccess accessMask, unsigned bitrate)
+{
+    return can_set_params(portHandle, accessMask, bitrate, -1, 0, 0, 0);
+}
+
+XLstatus xlCanSetChannelParams(int portHandle, XLaccess accessMask, const uint8_t *chipParams)
+{
+    return can_set_params(portHandle, accessMask, get32(chipParams), chipParams[4], chipParams[5], chipParams[6], chipParams[7]);
+}
+
+/* BTR0/BTR1 of an SJA1000 at 16 MHz: a time quantum is (BRP + 1) / 8 MHz, a bit 1 + TSEG1 + TSEG2 quanta. */
+XLstatus xlCanSetChannelParamsC200(int portHandle, XLaccess accessMask, uint8_t btr0, uint8_t btr1)
+{
+    int brp = (btr0 & 0x3F) + 1, sjw = (btr0 >> 6) + 1;
+    int tseg1 = (btr1 & 0x0F) + 1, tseg2 = ((btr1 >> 4) & 0x07) + 1, sam = (btr1 & 0x80) ? 3 : 1;
+    return can_set_params(portHandle, accessMask, 8000000u / (uint32_t)(brp * (1 + tseg1 + tseg2)), sjw, tseg1, tseg2, sam);
+}
+
+
+XLstatus xlCanSetChannelMode(int portHandle, XLaccess accessMask, unsigned tx, unsigned txRq)
+{
+    (void)accessMask;
+    port_t *p = get_port(portHandle);
+    if (p == NULL)
+        return XL_ERR_INVALID_PORT;
+    p->txReceipts = tx;
+    p->txRequests = txRq;
+    return XL_SUCCESS;
+}
+
+XLstatus xlCanSetReceiveMode(int portHandle, uint8_t errorFrame, uint8_t chipState)
+{
+    port_t *p = get_port(portHandle);
+    if (p == NULL)
+        return XL_ERR_INVALID_PORT;
+    p->noErrorFrames = errorFrame;
+    p->noChipStates = chipState;
+    return XL_SUCCESS;
+}
+
+/* Virtual hardware has no transceiver line mode. */
+XLstatus xlCanSetChannelTransceiver(int portHandle, XLaccess accessMask, int type, int lineMode, int resNet)
+{
+    (void)accessMask; (void)type; (void)lineMode; (void)resNet;
+    return get_port(portHandle) ? XL_SUCCESS : XL_ERR_INVALID_PORT;
+}
+
+/* The body of a setting call: runs `body` for each channel c of the port in mask. */
+#define FOR_PORT_CHANNELS(portHandle, mask, body) \
+    port_t *p = get_port(portHandle); \
+    if (p == NULL) \
+        return XL_ERR_INVALID_PORT; \
+    for (int i = 0; i < CHANNEL_COUNT; i++) \
+        if ((mask) & p->accessMask & (1ull << i)) { channel_t *c = &channels[i]; body; } \
+    return XL_SUCCESS;
+
+XLstatus xlCanSetChannelOutput(int portHandle, XLaccess accessMask, int mode)
+{
+    FOR_PORT_CHANNELS(portHandle, accessMask, c->outputMode = (uint8_t)mode)
+}
+
+XLstatus xlCanSetChannelAcceptance(int portHandle, XLaccess accessMask, unsigned code, unsigned mask, unsigned idRange)
+{
+    FOR_PORT_CHANNELS(portHandle, accessMask,
+        if (idRange == XL_CAN_EXT) { c->extCode = code; c->extMask = mask; }
+        else for (uint32_t id = 0; id < 0x800; id++) can_open_std(c, id, id, (id & mask) == (code & mask)))
+}
+
+XLstatus xlCanAddAcceptanceRange(int portHandle, XLaccess accessMask, unsigned first, unsigned last)
+{
+    FOR_PORT_CHANNELS(portHandle, accessMask, can_open_std(c, first, last, 1))
+}
+
+XLstatus xlCanRemoveAcceptanceRange(int portHandle, XLaccess accessMask, unsigned first, unsigned last)
+{
+    FOR_PORT_CHANNELS(portHandle, accessMask, can_open_std(c, first, last, 0))
+}
+
+XLstatus xlCanResetAcceptance(int portHandle, XLaccess accessMask, unsigned idRange)
+{
+    FOR_PORT_CHANNELS(portHandle, accessMask,
+        if (idRange == XL_CAN_EXT) c->extMask = 0;
+        else can_open_std(c, 0, 0x7FF, 1))
 }
