@@ -2078,7 +2078,7 @@ namespace vxlapi_NET
         /// <returns>a string retrieved from the byte stream</returns>
         internal static string Extract_STRING(byte[] byteArray, int offset)
         {
-            return System.Text.Encoding.Default.GetString(byteArray, offset, 31);
+            return System.Text.Encoding.Default.GetString(byteArray, offset, 31).Split((char)0)[0];
         }
 
         /// <summary>

@@ -19,7 +19,7 @@ namespace vxlapi_NET.Tests
                 Assert.Equal(XLDefine.XL_Status.XL_SUCCESS, driver.XL_GetDriverConfig(ref config));
                 Assert.Equal(12u, config.channelCount);
                 XLClass.xl_channel_config can2 = config.channel[1];
-                Assert.StartsWith("Virtual CAN 2", can2.name);
+                Assert.Equal("Virtual CAN 2", can2.name);
                 Assert.Equal(XLDefine.XL_HardwareType.XL_HWTYPE_VIRTUAL, can2.hwType);
                 Assert.Equal(0, can2.hwIndex);
                 Assert.Equal(1, can2.hwChannel);
@@ -29,7 +29,7 @@ namespace vxlapi_NET.Tests
                 Assert.Equal(500000u, can2.busParams.dataCan.bitrate);
                 Assert.Equal("11.2.5", driver.VersionToString(can2.driverVersion));
                 XLClass.xl_channel_config lin2 = config.channel[3];
-                Assert.StartsWith("Virtual LIN 2", lin2.name);
+                Assert.Equal("Virtual LIN 2", lin2.name);
                 Assert.Equal(XLDefine.XL_BusTypes.XL_BUS_TYPE_LIN, lin2.busParams.busType);
 
                 Assert.Equal(XLDefine.XL_Status.XL_SUCCESS, driver.XL_SetApplConfig("xlDriverTest", 1, XLDefine.XL_HardwareType.XL_HWTYPE_VIRTUAL, lin2.hwIndex, lin2.hwChannel, XLDefine.XL_BusTypes.XL_BUS_TYPE_LIN));
@@ -70,6 +70,7 @@ namespace vxlapi_NET.Tests
             try
             {
                 Assert.Equal(XLDefine.XL_Status.XL_ERR_DLL_NOT_FOUND, new XLDriver().XL_OpenDriver());
+                Assert.Contains("Ensure having vxlapi.dll/vxlapi64.dll", Session.Output(() => new xlSingleChannelCAN_Port("xlHelperTest", 0)));
             }
             finally
             {

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using Xunit;
 
 namespace vxlapi_NET.Tests
@@ -26,6 +27,23 @@ namespace vxlapi_NET.Tests
             ports.Add(port);
             Assert.Equal(XLDefine.XL_Status.XL_SUCCESS, Driver.XL_ActivateChannel(port, mask, busType, XLDefine.XL_AC_Flags.XL_ACTIVATE_RESET_CLOCK));
             return port;
+        }
+
+        /// <summary>What action writes to the console.</summary>
+        internal static string Output(Action action)
+        {
+            TextWriter console = Console.Out;
+            StringWriter output = new StringWriter();
+            Console.SetOut(output);
+            try
+            {
+                action();
+            }
+            finally
+            {
+                Console.SetOut(console);
+            }
+            return output.ToString();
         }
 
         public void Dispose()
