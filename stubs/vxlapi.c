@@ -21,8 +21,9 @@ enum {
     XL_ERR_INVALID_PORT = 118, XL_ERR_INIT_ACCESS_MISSING = 158, XL_ERR_INVALID_CHANNEL_MASK = 204, XL_ERROR = 255
 };
 
-/* event tags of the 48-byte XLevent */
+/* event tags of the 48-byte XLevent, and of the CAN FD events */
 enum { XL_RECEIVE_MSG = 0x01, XL_CHIP_STATE = 0x04, XL_TIMER = 0x08, XL_TRANSMIT_MSG = 0x0A, XL_SYNC_PULSE = 0x0B };
+enum { XL_CAN_EV_TAG_RX_OK = 0x0400, XL_CAN_EV_TAG_TX_OK = 0x0404, XL_CAN_EV_TAG_CHIP_STATE = 0x0409, XL_CAN_EV_TAG_TX_MSG = 0x0440 };
 
 enum { BUS_CAN = 0x1, BUS_LIN = 0x2, BUS_FLEXRAY = 0x4, BUS_DAIO = 0x40, BUS_ETHERNET = 0x1000, BUS_A429 = 0x2000 };
 
@@ -42,12 +43,19 @@ enum { BUS_CAN = 0x1, BUS_LIN = 0x2, BUS_FLEXRAY = 0x4, BUS_DAIO = 0x40, BUS_ETH
 #define XL_CAN_EXT_MSG_ID 0x80000000u
 #define XL_CAN_MSG_FLAG_ERROR_FRAME 0x01
 #define XL_CAN_MSG_FLAG_TX_COMPLETED 0x40
+#define XL_CAN_MSG_FLAG_REMOTE_FRAME 0x10
 #define XL_CAN_MSG_FLAG_TX_REQUEST 0x80
+#define XL_INTERFACE_VERSION_V4 4
+#define XL_CAN_MSGFLAG_EDL 0x01
+#define XL_CANFD_TX_EVENT_SIZE 88
+#define XL_CAN_MAX_RX_EVENT_SIZE 128
 
 typedef struct {
     unsigned busType;
     uint32_t bitrate;
     uint8_t sjw, tseg1, tseg2, sam, outputMode;
+    uint32_t dataBitrate;                      /* CAN FD data phase; 0 for classic CAN */
+    uint8_t sjwDbr, tseg1Dbr, tseg2Dbr;
     uint8_t stdClosed[0x800 / 8];              /* acceptance filter: one bit per standard id */
     uint32_t extCode, extMask;
 } channel_t;
@@ -196,6 +204,16 @@ static void push_xl_event(port_t *p, uint8_t *ev, int channel)
     push_event(p, ev, XL_EVENT_SIZE);
 }
 
+/* Queues a CAN FD receive event (XLcanRxEvent, MEMORYMAP_CANFD) of the given size. */
+static void push_fd_event(port_t *p, uint8_t *ev, uint16_t tag, int channel, int size)
+{
+    put32(ev, (uint32_t)size);
+    put16(ev + 4, tag);
+    ev[6] = (uint8_t)channel;
+    put64(ev + 24, port_time(p));
+    push_event(p, ev, size);
+}
+
 /* Events that the virtual hardware produces by itself are made when the queue is looked at. */
 static void pump(port_t *p)
 {
@@ -255,6 +273,8 @@ XLstatus xlGetDriverConfig(uint8_t *config)
         if (c->busType == BUS_CAN) {
             put32(ch + 115, c->bitrate);
             ch[119] = c->sjw; ch[120] = c->tseg1; ch[121] = c->tseg2; ch[122] = c->sam; ch[123] = c->outputMode;
+            ch[124] = c->sjwDbr; ch[125] = c->tseg1Dbr; ch[126] = c->tseg2Dbr;
+            put32(ch + 127, c->dataBitrate);
         }
         put32(ch + 147, DRIVER_VERSION);
         put32(ch + 151, 3);
@@ -507,9 +527,17 @@ XLstatus xlGenerateSyncPulse(int portHandle, XLaccess accessMask)
         if (!q->open || (q->activeMask & bus) == 0)
             continue;
         uint8_t ev[XL_EVENT_SIZE] = { XL_SYNC_PULSE };
-        ev[16] = (uint8_t)(q == p ? 1 : 0);   /* pulse code: our own pulse or an external one */
-        put64(ev + 17, port_time(q));
-        push_xl_event(q, ev, first_channel(q->activeMask & bus));
+        int channel = first_channel(q->activeMask & bus), ours = q == p;   /* our own pulse or an external one */
+        if (q->interfaceVersion >= XL_INTERFACE_VERSION_V4) {
+            ev[0] = 0;
+            put32(ev + 32, (uint32_t)ours);
+            put64(ev + 40, port_time(q));
+            push_fd_event(q, ev, XL_SYNC_PULSE, channel, XL_EVENT_SIZE);
+        } else {
+            ev[16] = (uint8_t)ours;
+            put64(ev + 17, port_time(q));
+            push_xl_event(q, ev, channel);
+        }
     }
     return XL_SUCCESS;
 }
@@ -569,37 +597,64 @@ static void can_open_std(channel_t *c, uint32_t first, uint32_t last, int open)
     }
 }
 
-static void can_echo(port_t *p, int from, const uint8_t *tx, uint16_t flag)
+/* A CAN or CAN FD frame on the bus. */
+typedef struct {
+    uint32_t id, fdFlags;                          /* fdFlags: XL_CAN_TXMSG_FLAG_... / XL_CAN_RXMSG_FLAG_... */
+    uint16_t flags;                                /* XL_CAN_MSG_FLAG_... of a classic frame */
+    uint8_t dlc, data[64];
+} can_frame_t;
+
+static int can_data_length(uint8_t dlc)
 {
-    uint8_t ev[XL_EVENT_SIZE] = { XL_RECEIVE_MSG };
-    memcpy(ev + 16, tx + 16, 8);                  /* id, flags, dlc */
-    memcpy(ev + 32, tx + 32, 8);                  /* data */
-    put16(ev + 20, get16(ev + 20) | flag);
-    push_xl_event(p, ev, from);
+    static const uint8_t lengths[16] = { 0, 1, 2, 3, 4, 5, 6, 7, 8, 12, 16, 20, 24, 32, 48, 64 };
+    return lengths[dlc & 0x0F];
 }
 
-/* Puts a classic CAN frame from channel `from` of port `sender` on the bus. */
-static void can_deliver(port_t *sender, int from, const uint8_t *tx)
+/* The frame as the port reads it: an XLcanRxEvent for a CAN FD (version 4) port, else an XLevent. */
+static void can_queue_frame(port_t *p, int channel, const can_frame_t *f, uint16_t fdTag, uint16_t flag)
 {
-    if (channels[from].outputMode != XL_OUTPUT_MODE_NORMAL)
-        return;
-    if (sender->txRequests)
-        can_echo(sender, from, tx, XL_CAN_MSG_FLAG_TX_REQUEST);
-    if (sender->txReceipts)
-        can_echo(sender, from, tx, XL_CAN_MSG_FLAG_TX_COMPLETED);
-    XLaccess bus = bus_mask(BUS_CAN);
-    for (int i = 0; i < MAX_PORTS; i++) {
-        port_t *q = &ports[i];
-        if (!q->open || q == sender || (q->noErrorFrames && (get16(tx + 20) & XL_CAN_MSG_FLAG_ERROR_FRAME)))
-            continue;
-        XLaccess receivers = q->activeMask & bus & ~(1ull << from);
-        for (int r = 0; r < CHANNEL_COUNT; r++)
-            if ((receivers & (1ull << r)) && can_accepts(&channels[r], get32(tx + 16)))
-                can_echo(q, r, tx, 0);
+    if (p->interfaceVersion >= XL_INTERFACE_VERSION_V4) {
+        uint8_t ev[XL_CAN_MAX_RX_EVENT_SIZE] = { 0 };
+        int length = can_data_length(f->dlc);
+        put32(ev + 32, f->id);
+        put32(ev + 36, f->fdFlags);
+        ev[58] = f->dlc;
+        memcpy(ev + 64, f->data, (size_t)length);
+        push_fd_event(p, ev, fdTag, channel, 64 + length);
+    } else if (!(f->fdFlags & XL_CAN_MSGFLAG_EDL)) {
+        uint8_t ev[XL_EVENT_SIZE] = { XL_RECEIVE_MSG };
+        put32(ev + 16, f->id);
+        put16(ev + 20, f->flags | flag);
+        put16(ev + 22, f->dlc);
+        memcpy(ev + 32, f->data, 8);
+        push_xl_event(p, ev, channel);
     }
 }
 
-XLstatus xlCanTransmit(int portHandle, XLaccess accessMask, unsigned *messageCount, const uint8_t *events)
+/* Puts a frame from channel `from` of port `sender` on the bus. */
+static void can_deliver(port_t *sender, int from, const can_frame_t *f)
+{
+    if (channels[from].outputMode != XL_OUTPUT_MODE_NORMAL)
+        return;
+    if (sender->txRequests && sender->interfaceVersion < XL_INTERFACE_VERSION_V4)
+        can_queue_frame(sender, from, f, 0, XL_CAN_MSG_FLAG_TX_REQUEST);
+    if (sender->txReceipts)
+        can_queue_frame(sender, from, f, XL_CAN_EV_TAG_TX_OK, XL_CAN_MSG_FLAG_TX_COMPLETED);
+    XLaccess bus = bus_mask(BUS_CAN);
+    for (int i = 0; i < MAX_PORTS; i++) {
+        port_t *q = &ports[i];
+        if (!q->open || q == sender || (q->noErrorFrames && (f->flags & XL_CAN_MSG_FLAG_ERROR_FRAME)))
+            continue;
+        XLaccess receivers = q->activeMask & bus & ~(1ull << from);
+        for (int r = 0; r < CHANNEL_COUNT; r++)
+            if ((receivers & (1ull << r)) && can_accepts(&channels[r], f->id))
+                can_queue_frame(q, r, f, XL_CAN_EV_TAG_RX_OK, 0);
+    }
+}
+
+/* Sends `count` frames of `size` bytes each that read() turns into can_frame_t; the number sent comes back. */
+static XLstatus can_transmit(int portHandle, XLaccess accessMask, unsigned *count, const uint8_t *events, int size,
+                             int (*read)(const uint8_t *, can_frame_t *))
 {
     port_t *p = get_port(portHandle);
     if (p == NULL)
@@ -608,17 +663,73 @@ XLstatus xlCanTransmit(int portHandle, XLaccess accessMask, unsigned *messageCou
     if (senders == 0)
         return XL_ERR_PORT_IS_OFFLINE;
     unsigned sent = 0;
-    for (unsigned i = 0; i < *messageCount; i++) {
-        const uint8_t *tx = events + i * XL_EVENT_SIZE;
-        if (tx[0] != XL_TRANSMIT_MSG)
+    for (unsigned i = 0; i < *count; i++) {
+        can_frame_t f = { 0 };
+        if (!read(events + i * size, &f))
             continue;
         for (int c = 0; c < CHANNEL_COUNT; c++)
             if (senders & (1ull << c))
-                can_deliver(p, c, tx);
+                can_deliver(p, c, &f);
         sent++;
     }
-    *messageCount = sent;
+    *count = sent;
     return XL_SUCCESS;
+}
+
+/* An XLevent (MEMORYMAP_CANLIN) with tag XL_TRANSMIT_MSG. */
+static int can_read_classic(const uint8_t *tx, can_frame_t *f)
+{
+    f->id = get32(tx + 16);
+    f->flags = get16(tx + 20);
+    f->dlc = (uint8_t)get16(tx + 22);
+    memcpy(f->data, tx + 32, 8);
+    return tx[0] == XL_TRANSMIT_MSG;
+}
+
+/* An XLcanTxEvent (MEMORYMAP_CANFD) with tag XL_CAN_EV_TAG_TX_MSG. */
+static int can_read_fd(const uint8_t *tx, can_frame_t *f)
+{
+    f->id = get32(tx + 8);
+    f->fdFlags = get32(tx + 12);
+    f->flags = (uint16_t)(f->fdFlags & XL_CAN_MSG_FLAG_REMOTE_FRAME);   /* RTR has the same bit in both */
+    f->dlc = tx[16];
+    memcpy(f->data, tx + 24, (size_t)can_data_length(f->dlc));
+    return get16(tx) == XL_CAN_EV_TAG_TX_MSG;
+}
+
+XLstatus xlCanTransmit(int portHandle, XLaccess accessMask, unsigned *messageCount, const uint8_t *events)
+{
+    return can_transmit(portHandle, accessMask, messageCount, events, XL_EVENT_SIZE, can_read_classic);
+}
+
+XLstatus xlCanTransmitEx(int portHandle, XLaccess accessMask, unsigned msgCount, unsigned *messageCountSent, const uint8_t *events)
+{
+    *messageCountSent = msgCount;
+    return can_transmit(portHandle, accessMask, messageCountSent, events, XL_CANFD_TX_EVENT_SIZE, can_read_fd);
+}
+
+XLstatus xlCanReceive(int portHandle, uint8_t *event)
+{
+    port_t *p = get_port(portHandle);
+    if (p == NULL)
+        return XL_ERR_INVALID_PORT;
+    pump(p);
+    return pop_event(p, event, XL_CAN_MAX_RX_EVENT_SIZE) ? XL_SUCCESS : XL_ERR_QUEUE_IS_EMPTY;
+}
+
+const char *xlCanGetEventString(const uint8_t *ev)
+{
+    static char text[320];
+    uint16_t tag = get16(ev + 4);
+    const char *name = tag == XL_CAN_EV_TAG_RX_OK ? "RX_OK" : tag == XL_CAN_EV_TAG_TX_OK ? "TX_OK"
+                     : tag == XL_CAN_EV_TAG_CHIP_STATE ? "CHIP_STATE" : "EVENT";
+    int n = snprintf(text, sizeof text, "%s tag=0x%04X c=%u, t=%llu", name, tag, ev[6], (unsigned long long)get64(ev + 24));
+    if (tag == XL_CAN_EV_TAG_RX_OK || tag == XL_CAN_EV_TAG_TX_OK) {
+        n += snprintf(text + n, sizeof text - (size_t)n, ", id=%X l=%u, ", get32(ev + 32), ev[58]);
+        for (int i = 0; i < can_data_length(ev[58]); i++)
+            n += snprintf(text + n, sizeof text - (size_t)n, "%02X", ev[64 + i]);
+    }
+    return text;
 }
 
 XLstatus xlCanFlushTransmitQueue(int portHandle, XLaccess accessMask)
@@ -635,9 +746,15 @@ XLstatus xlCanRequestChipState(int portHandle, XLaccess accessMask)
     for (int c = 0; c < CHANNEL_COUNT; c++) {
         if (p->noChipStates || !(accessMask & p->accessMask & (1ull << c)))
             continue;
-        uint8_t ev[XL_EVENT_SIZE] = { XL_CHIP_STATE };
-        ev[16] = XL_CHIPSTAT_ERROR_ACTIVE;    /* tx and rx error counters 0 */
-        push_xl_event(p, ev, c);
+        uint8_t ev[XL_EVENT_SIZE] = { XL_CHIP_STATE };   /* tx and rx error counters 0 */
+        if (p->interfaceVersion >= XL_INTERFACE_VERSION_V4) {
+            ev[0] = 0;
+            ev[32] = XL_CHIPSTAT_ERROR_ACTIVE;
+            push_fd_event(p, ev, XL_CAN_EV_TAG_CHIP_STATE, c, 40);
+        } else {
+            ev[16] = XL_CHIPSTAT_ERROR_ACTIVE;
+            push_xl_event(p, ev, c);
+        }
     }
     return XL_SUCCESS;
 }
@@ -656,6 +773,7 @@ static XLstatus can_set_params(int portHandle, XLaccess mask, uint32_t bitrate, 
             continue;
         channel_t *c = &channels[i];
         c->bitrate = bitrate;
+        c->dataBitrate = 0;
         if (sjw >= 0) {
             c->sjw = (uint8_t)sjw; c->tseg1 = (uint8_t)tseg1; c->tseg2 = (uint8_t)tseg2; c->sam = (uint8_t)sam;
         }
@@ -746,4 +864,25 @@ XLstatus xlCanResetAcceptance(int portHandle, XLaccess accessMask, unsigned idRa
     FOR_PORT_CHANNELS(portHandle, accessMask,
         if (idRange == XL_CAN_EXT) c->extMask = 0;
         else can_open_std(c, 0, 0x7FF, 1))
+}
+
+/* ---- CAN FD ---- */
+
+/* The 40-byte XLcanFdConf: arbitration phase, then data phase (bitrate, sjw, tseg1, tseg2 as 4-byte fields). */
+XLstatus xlCanFdSetConfiguration(int portHandle, XLaccess accessMask, const uint8_t *conf)
+{
+    port_t *p = get_port(portHandle);
+    XLstatus status = check_init(p, accessMask);
+    if (status != XL_SUCCESS)
+        return status;
+    for (int i = 0; i < CHANNEL_COUNT; i++) {
+        if (!(accessMask & p->accessMask & (1ull << i)))
+            continue;
+        channel_t *c = &channels[i];
+        c->bitrate = get32(conf);
+        c->sjw = (uint8_t)get32(conf + 4); c->tseg1 = (uint8_t)get32(conf + 8); c->tseg2 = (uint8_t)get32(conf + 12);
+        c->dataBitrate = get32(conf + 16);
+        c->sjwDbr = (uint8_t)get32(conf + 20); c->tseg1Dbr = (uint8_t)get32(conf + 24); c->tseg2Dbr = (uint8_t)get32(conf + 28);
+    }
+    return XL_SUCCESS;
 }
