@@ -17,12 +17,13 @@ typedef short XLstatus;
 typedef unsigned long long XLaccess;
 
 enum {
-    XL_SUCCESS = 0, XL_ERR_QUEUE_IS_EMPTY = 10, XL_ERR_INVALID_ACCESS = 112, XL_ERR_PORT_IS_OFFLINE = 113,
+    XL_SUCCESS = 0, XL_ERR_QUEUE_IS_EMPTY = 10, XL_ERR_NOT_SUPPORTED = 205, XL_ERR_INVALID_ACCESS = 112, XL_ERR_PORT_IS_OFFLINE = 113,
     XL_ERR_INVALID_PORT = 118, XL_ERR_INIT_ACCESS_MISSING = 158, XL_ERR_INVALID_CHANNEL_MASK = 204, XL_ERROR = 255
 };
 
 /* event tags of the 48-byte XLevent, and of the CAN FD events */
 enum { XL_RECEIVE_MSG = 0x01, XL_CHIP_STATE = 0x04, XL_TIMER = 0x08, XL_TRANSMIT_MSG = 0x0A, XL_SYNC_PULSE = 0x0B };
+enum { XL_LIN_MSG = 0x14, XL_LIN_NOANS = 0x17, XL_LIN_WAKEUP = 0x18, XL_LIN_SLEEP = 0x19 };
 enum { XL_CAN_EV_TAG_RX_OK = 0x0400, XL_CAN_EV_TAG_TX_OK = 0x0404, XL_CAN_EV_TAG_CHIP_STATE = 0x0409, XL_CAN_EV_TAG_TX_MSG = 0x0440 };
 
 enum { BUS_CAN = 0x1, BUS_LIN = 0x2, BUS_FLEXRAY = 0x4, BUS_DAIO = 0x40, BUS_ETHERNET = 0x1000, BUS_A429 = 0x2000 };
@@ -58,6 +59,9 @@ typedef struct {
     uint8_t sjwDbr, tseg1Dbr, tseg2Dbr;
     uint8_t stdClosed[0x800 / 8];              /* acceptance filter: one bit per standard id */
     uint32_t extCode, extMask;
+    unsigned linMode, linBaudrate, linVersion;     /* LIN: XL_LIN_MASTER or XL_LIN_SLAVE */
+    uint8_t linDlc[64], linChecksum[60];
+    struct { uint8_t on, dlc, data[8]; uint16_t checksum; } linResponse[64];   /* the slave's responses by id */
 } channel_t;
 
 typedef struct {
@@ -884,5 +888,155 @@ XLstatus xlCanFdSetConfiguration(int portHandle, XLaccess accessMask, const uint
         c->dataBitrate = get32(conf + 16);
         c->sjwDbr = (uint8_t)get32(conf + 20); c->tseg1Dbr = (uint8_t)get32(conf + 24); c->tseg2Dbr = (uint8_t)get32(conf + 28);
     }
+    return XL_SUCCESS;
+}
+
+/* ---- LIN ---- */
+
+#define XL_LIN_MASTER 1
+#define XL_LIN_CALC_CHECKSUM 0x0100
+#define XL_LIN_CALC_CHECKSUM_ENHANCED 0x0200
+#define XL_LIN_MSGFLAG_TX 0x40
+#define XL_LIN_WAKUP_INTERNAL 1
+#define XL_LIN_SET_SLEEPMODE 1
+
+typedef struct { unsigned LINMode, baudrate, LINVersion, reserved; } XLlinStatPar;
+
+/* Channels of the LIN bus that some port holds active. */
+static XLaccess lin_active(void)
+{
+    XLaccess active = 0;
+    for (int i = 0; i < MAX_PORTS; i++)
+        if (ports[i].open)
+            active |= ports[i].activeMask & bus_mask(BUS_LIN);
+    return active;
+}
+
+/* Queues a LIN event for each active LIN channel of every port but `except`; `tx` marks the channel that sent it. */
+static void lin_broadcast(const port_t *except, uint8_t *ev, int tx)
+{
+    for (int i = 0; i < MAX_PORTS; i++) {
+        port_t *q = &ports[i];
+        if (!q->open || q == except)
+            continue;
+        for (int r = 0; r < CHANNEL_COUNT; r++) {
+            if (!(q->activeMask & bus_mask(BUS_LIN) & (1ull << r)))
+                continue;
+            put16(ev + 18, r == tx ? XL_LIN_MSGFLAG_TX : 0);
+            push_xl_event(q, ev, r);
+        }
+    }
+}
+
+/* The protected identifier: the id with its parity bits P0 (bit 6) and P1 (bit 7). */
+static uint8_t lin_protected_id(uint8_t id)
+{
+    int b[6];
+    for (int i = 0; i < 6; i++)
+        b[i] = (id >> i) & 1;
+    return (uint8_t)((id & 0x3F) | ((b[0] ^ b[1] ^ b[2] ^ b[4]) << 6) | ((!(b[1] ^ b[3] ^ b[4] ^ b[5])) << 7));
+}
+
+/* Classic checksum: the inverted 8-bit sum with carry of the data; enhanced adds the protected id. */
+static uint8_t lin_checksum(uint8_t id, const uint8_t *data, int dlc, int enhanced)
+{
+    unsigned sum = enhanced ? lin_protected_id(id) : 0;
+    for (int i = 0; i < dlc; i++) {
+        sum += data[i];
+        if (sum > 0xFF)
+            sum -= 0xFF;
+    }
+    return (uint8_t)~sum;
+}
+
+XLstatus xlLinSetChannelParams(int portHandle, XLaccess accessMask, XLlinStatPar statPar)
+{
+    port_t *p = get_port(portHandle);
+    XLstatus status = check_init(p, accessMask);
+    if (status != XL_SUCCESS)
+        return status;
+    for (int i = 0; i < CHANNEL_COUNT; i++)
+        if (accessMask & p->accessMask & (1ull << i)) {
+            channels[i].linMode = statPar.LINMode;
+            channels[i].linBaudrate = statPar.baudrate;
+            channels[i].linVersion = statPar.LINVersion;
+        }
+    return XL_SUCCESS;
+}
+
+XLstatus xlLinSetDLC(int portHandle, XLaccess accessMask, const uint8_t *dlc)
+{
+    FOR_PORT_CHANNELS(portHandle, accessMask, memcpy(c->linDlc, dlc, sizeof c->linDlc))
+}
+
+XLstatus xlLinSetChecksum(int portHandle, XLaccess accessMask, const uint8_t *checksum)
+{
+    FOR_PORT_CHANNELS(portHandle, accessMask, memcpy(c->linChecksum, checksum, sizeof c->linChecksum))
+}
+
+XLstatus xlLinSetSlave(int portHandle, XLaccess accessMask, uint8_t linId, const uint8_t *data, uint8_t dlc, uint16_t checksum)
+{
+    FOR_PORT_CHANNELS(portHandle, accessMask,
+        c->linResponse[linId & 0x3F].on = 1;
+        c->linResponse[linId & 0x3F].dlc = dlc > 8 ? 8 : dlc;
+        memcpy(c->linResponse[linId & 0x3F].data, data, c->linResponse[linId & 0x3F].dlc);
+        c->linResponse[linId & 0x3F].checksum = checksum)
+}
+
+XLstatus xlLinSwitchSlave(int portHandle, XLaccess accessMask, uint8_t linId, unsigned mode)
+{
+    FOR_PORT_CHANNELS(portHandle, accessMask, c->linResponse[linId & 0x3F].on = mode != 0)
+}
+
+/* The master sends the header; an active slave response on the bus answers it. */
+XLstatus xlLinSendRequest(int portHandle, XLaccess accessMask, uint8_t linId, unsigned flags)
+{
+    (void)flags;
+    port_t *p = get_port(portHandle);
+    if (p == NULL)
+        return XL_ERR_INVALID_PORT;
+    XLaccess senders = accessMask & p->activeMask & bus_mask(BUS_LIN);
+    if (senders == 0)
+        return XL_ERR_PORT_IS_OFFLINE;
+    int master = first_channel(senders);
+    if (channels[master].linMode != XL_LIN_MASTER)
+        return XL_ERR_NOT_SUPPORTED;
+    uint8_t id = linId & 0x3F, ev[XL_EVENT_SIZE] = { XL_LIN_NOANS };
+    ev[16] = id;
+    for (int s = 0; s < CHANNEL_COUNT; s++) {
+        if (!(lin_active() & (1ull << s)) || !channels[s].linResponse[id].on)
+            continue;
+        const uint8_t *data = channels[s].linResponse[id].data;
+        int dlc = channels[s].linResponse[id].dlc;
+        uint16_t checksum = channels[s].linResponse[id].checksum;
+        ev[0] = XL_LIN_MSG;
+        ev[17] = (uint8_t)dlc;
+        memcpy(ev + 20, data, (size_t)dlc);
+        ev[28] = (checksum & (XL_LIN_CALC_CHECKSUM | XL_LIN_CALC_CHECKSUM_ENHANCED))
+               ? lin_checksum(id, data, dlc, checksum & XL_LIN_CALC_CHECKSUM_ENHANCED) : (uint8_t)checksum;
+        break;
+    }
+    lin_broadcast(NULL, ev, master);
+    return XL_SUCCESS;
+}
+
+XLstatus xlLinWakeUp(int portHandle, XLaccess accessMask)
+{
+    (void)accessMask;
+    port_t *p = get_port(portHandle);
+    if (p == NULL)
+        return XL_ERR_INVALID_PORT;
+    uint8_t ev[XL_EVENT_SIZE] = { XL_LIN_WAKEUP, [16] = XL_LIN_WAKUP_INTERNAL };
+    lin_broadcast(p, ev, -1);
+    return XL_SUCCESS;
+}
+
+XLstatus xlLinSetSleepMode(int portHandle, XLaccess accessMask, unsigned flags, uint8_t linId)
+{
+    (void)accessMask; (void)flags; (void)linId;
+    if (get_port(portHandle) == NULL)
+        return XL_ERR_INVALID_PORT;
+    uint8_t ev[XL_EVENT_SIZE] = { XL_LIN_SLEEP, [16] = XL_LIN_SET_SLEEPMODE };
+    lin_broadcast(NULL, ev, -1);
     return XL_SUCCESS;
 }
