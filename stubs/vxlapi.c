@@ -17,7 +17,7 @@ typedef short XLstatus;
 typedef unsigned long long XLaccess;
 
 enum {
-    XL_SUCCESS = 0, XL_ERR_QUEUE_IS_EMPTY = 10, XL_ERR_NOT_SUPPORTED = 205, XL_ERR_INVALID_ACCESS = 112, XL_ERR_PORT_IS_OFFLINE = 113,
+    XL_SUCCESS = 0, XL_ERR_QUEUE_IS_EMPTY = 10, XL_ERR_WRONG_PARAMETER = 101, XL_ERR_NOT_SUPPORTED = 205, XL_ERR_INVALID_ACCESS = 112, XL_ERR_PORT_IS_OFFLINE = 113,
     XL_ERR_INVALID_PORT = 118, XL_ERR_INIT_ACCESS_MISSING = 158, XL_ERR_INVALID_CHANNEL_MASK = 204, XL_ERROR = 255
 };
 
@@ -62,7 +62,13 @@ typedef struct {
     unsigned linMode, linBaudrate, linVersion;     /* LIN: XL_LIN_MASTER or XL_LIN_SLAVE */
     uint8_t linDlc[64], linChecksum[60];
     struct { uint8_t on, dlc, data[8]; uint16_t checksum; } linResponse[64];   /* the slave's responses by id */
+    uint8_t frCluster[316], frConfigured, frStarted, frSlotBlocked[2048 / 8];
+    unsigned frMode, frStartup;
 } channel_t;
+
+/* FlexRay channel configuration status (init application present, valid cluster configuration) and mode. */
+#define FR_STATUS(c) (0x1u | ((c)->frConfigured ? 0x4u : 0))
+#define FR_CFG_MODE 1u
 
 typedef struct {
     char name[32];
@@ -83,7 +89,7 @@ typedef struct {
     event_t *head, *tail;
     int notifyHandle, signaled;
     uint64_t timeBase, timerRate, nextTimer;
-    unsigned txReceipts, txRequests, noErrorFrames, noChipStates;
+    unsigned txReceipts, txRequests, noErrorFrames, noChipStates, frSpy;
 } port_t;
 
 static channel_t channels[CHANNEL_COUNT];
@@ -279,6 +285,10 @@ XLstatus xlGetDriverConfig(uint8_t *config)
             ch[119] = c->sjw; ch[120] = c->tseg1; ch[121] = c->tseg2; ch[122] = c->sam; ch[123] = c->outputMode;
             ch[124] = c->sjwDbr; ch[125] = c->tseg1Dbr; ch[126] = c->tseg2Dbr;
             put32(ch + 127, c->dataBitrate);
+        } else if (c->busType == BUS_FLEXRAY) {
+            put32(ch + 115, FR_STATUS(c));
+            put32(ch + 119, FR_CFG_MODE);
+            put32(ch + 123, get32(c->frCluster + 4) ? get32(c->frCluster + 4) : 10000000);   /* the cluster's baudrate */
         }
         put32(ch + 147, DRIVER_VERSION);
         put32(ch + 151, 3);
@@ -1039,4 +1049,179 @@ XLstatus xlLinSetSleepMode(int portHandle, XLaccess accessMask, unsigned flags, 
     uint8_t ev[XL_EVENT_SIZE] = { XL_LIN_SLEEP, [16] = XL_LIN_SET_SLEEPMODE };
     lin_broadcast(NULL, ev, -1);
     return XL_SUCCESS;
+}
+
+/* ---- FlexRay ---- */
+
+#define FR_CLUSTER_SIZE 316
+#define FR_EVENT_SIZE 512
+#define XL_FR_CHANNEL_A 0x0001
+enum { XL_FR_RX_FRAME = 0x81, XL_FR_TX_FRAME = 0x82, XL_FR_TXACK_FRAME = 0x83, XL_FR_SYMBOL_WINDOW = 0x86, XL_FR_SPY_FRAME = 0x8E };
+enum { XL_FR_FILTER_BLOCK = 1 };
+
+/* Queues a FlexRay event (MEMORYMAP_FR) whose tag data takes `dataSize` bytes. */
+static void push_fr_event(port_t *p, uint8_t *ev, uint16_t tag, int channel, int dataSize)
+{
+    put32(ev, (uint32_t)(32 + dataSize));
+    put16(ev + 4, tag);
+    put16(ev + 6, (uint16_t)channel);
+    put16(ev + 12, XL_FR_CHANNEL_A);
+    put64(ev + 16, port_time(p));
+    put64(ev + 24, port_time(p));
+    push_event(p, ev, 32 + dataSize);
+}
+
+/* The FlexRay cycle (0..63) the virtual bus is in: one cycle each 5 ms. */
+static uint8_t fr_cycle(void)
+{
+    return (uint8_t)(now_ns() / 5000000 % 64);
+}
+
+/* The channel of the port that a FlexRay call addresses. */
+static channel_t *fr_channel(int portHandle, XLaccess accessMask)
+{
+    port_t *p = get_port(portHandle);
+    XLaccess mask = p ? accessMask & p->accessMask & bus_mask(BUS_FLEXRAY) : 0;
+    return mask ? &channels[first_channel(mask)] : NULL;
+}
+
+XLstatus xlFrSetConfiguration(int portHandle, XLaccess accessMask, const uint8_t *clusterConfig)
+{
+    FOR_PORT_CHANNELS(portHandle, accessMask, memcpy(c->frCluster, clusterConfig, FR_CLUSTER_SIZE); c->frConfigured = 1)
+}
+
+/* The 348-byte XLfrChannelConfig: status, cfgMode, six reserved, then the cluster configuration at 32. */
+XLstatus xlFrGetChannelConfiguration(int portHandle, XLaccess accessMask, uint8_t *channelConfig)
+{
+    channel_t *c = fr_channel(portHandle, accessMask);
+    if (c == NULL)
+        return XL_ERR_INVALID_ACCESS;
+    memset(channelConfig, 0, 32);
+    put32(channelConfig, FR_STATUS(c));
+    put32(channelConfig + 4, FR_CFG_MODE);
+    memcpy(channelConfig + 32, c->frCluster, FR_CLUSTER_SIZE);
+    return XL_SUCCESS;
+}
+
+XLstatus xlFrSetMode(int portHandle, XLaccess accessMask, const uint8_t *frMode)
+{
+    FOR_PORT_CHANNELS(portHandle, accessMask, c->frMode = get32(frMode); c->frStartup = get32(frMode + 4))
+}
+
+XLstatus xlFrInitStartupAndSync(int portHandle, XLaccess accessMask, const uint8_t *event)
+{
+    (void)event;
+    FOR_PORT_CHANNELS(portHandle, accessMask, c->frStarted = 1)
+}
+
+XLstatus xlFrActivateSpy(int portHandle, XLaccess accessMask, unsigned mode)
+{
+    (void)accessMask;
+    port_t *p = get_port(portHandle);
+    if (p == NULL)
+        return XL_ERR_INVALID_PORT;
+    p->frSpy = mode != 0;
+    return XL_SUCCESS;
+}
+
+/* Virtual hardware has no transceiver and no symbol window timing to set up. */
+XLstatus xlFrSetTransceiverMode(int portHandle, XLaccess accessMask, unsigned frChannel, unsigned mode)
+{
+    (void)accessMask; (void)frChannel; (void)mode;
+    return get_port(portHandle) ? XL_SUCCESS : XL_ERR_INVALID_PORT;
+}
+
+XLstatus xlFrSetupSymbolWindow(int portHandle, XLaccess accessMask, unsigned frChannel, unsigned symbolWindowMask)
+{
+    return xlFrSetTransceiverMode(portHandle, accessMask, frChannel, symbolWindowMask);
+}
+
+/* filterStatus (pass or block), filterTypeMask, filterFirstSlot, filterLastSlot, filterChannelMask. */
+XLstatus xlFrSetAcceptanceFilter(int portHandle, XLaccess accessMask, const uint8_t *filter)
+{
+    FOR_PORT_CHANNELS(portHandle, accessMask,
+        for (uint32_t slot = get32(filter + 8); slot <= get32(filter + 12) && slot < 2048; slot++) {
+            if (get32(filter) == XL_FR_FILTER_BLOCK) c->frSlotBlocked[slot / 8] |= (uint8_t)(1 << (slot % 8));
+            else c->frSlotBlocked[slot / 8] &= (uint8_t)~(1 << (slot % 8));
+        })
+}
+
+/* The XL_FR_TX_FRAME event: flags 32, slotID 34, payloadLength (words) 38, data from 44. */
+XLstatus xlFrTransmit(int portHandle, XLaccess accessMask, const uint8_t *event)
+{
+    port_t *p = get_port(portHandle);
+    if (p == NULL)
+        return XL_ERR_INVALID_PORT;
+    XLaccess senders = accessMask & p->activeMask & bus_mask(BUS_FLEXRAY);
+    if (senders == 0)
+        return XL_ERR_PORT_IS_OFFLINE;
+    if (get16(event + 4) != XL_FR_TX_FRAME)
+        return XL_ERR_WRONG_PARAMETER;
+    int from = first_channel(senders);
+    uint16_t slot = get16(event + 34);
+    uint8_t words = event[38], cycle = fr_cycle();
+    int length = words * 2 > 254 ? 254 : words * 2;
+    uint8_t frame[FR_EVENT_SIZE] = { 0 };
+    put16(frame + 32, get16(event + 32));
+    put16(frame + 36, slot);
+    frame[38] = cycle;
+    frame[39] = words;
+    memcpy(frame + 40, event + 44, (size_t)length);
+    for (int i = 0; i < MAX_PORTS; i++) {
+        port_t *q = &ports[i];
+        if (!q->open)
+            continue;
+        XLaccess receivers = q->activeMask & bus_mask(BUS_FLEXRAY) & ~(1ull << from);
+        for (int r = 0; r < CHANNEL_COUNT; r++) {
+            if (q == p || !(receivers & (1ull << r)) || (channels[r].frSlotBlocked[slot / 8] & (1 << (slot % 8))))
+                continue;
+            uint8_t ev[FR_EVENT_SIZE];
+            memcpy(ev, frame, sizeof ev);
+            push_fr_event(q, ev, XL_FR_RX_FRAME, r, 8 + length);
+        }
+        if (q->frSpy && (q->activeMask & bus_mask(BUS_FLEXRAY))) {
+            uint8_t spy[FR_EVENT_SIZE] = { 0 };
+            put32(spy + 32, (uint32_t)(5 + length + 3));   /* header, payload and trailer bytes */
+            put16(spy + 38, get16(event + 32));
+            put16(spy + 40, slot);
+            spy[44] = words;
+            spy[45] = cycle;
+            memcpy(spy + 52, event + 44, (size_t)length);
+            push_fr_event(q, spy, XL_FR_SPY_FRAME, first_channel(q->activeMask & bus_mask(BUS_FLEXRAY)), 20 + length);
+        }
+    }
+    push_fr_event(p, frame, XL_FR_TXACK_FRAME, from, 8 + length);
+    return XL_SUCCESS;
+}
+
+XLstatus xlFrSendSymbolWindow(int portHandle, XLaccess accessMask, unsigned symbolWindow)
+{
+    (void)accessMask;
+    port_t *p = get_port(portHandle);
+    if (p == NULL)
+        return XL_ERR_INVALID_PORT;
+    for (int i = 0; i < MAX_PORTS; i++) {
+        port_t *q = &ports[i];
+        XLaccess active = q->activeMask & bus_mask(BUS_FLEXRAY);
+        if (!q->open || q == p || active == 0)
+            continue;
+        uint8_t ev[48] = { 0 };
+        put32(ev + 32, symbolWindow);
+        ev[40] = fr_cycle();
+        push_fr_event(q, ev, XL_FR_SYMBOL_WINDOW, first_channel(active), 16);
+    }
+    return XL_SUCCESS;
+}
+
+XLstatus xlSetTimerBaseNotify(int portHandle, int *handle)
+{
+    return xlSetNotification(portHandle, handle, 1);
+}
+
+XLstatus xlFrReceive(int portHandle, uint8_t *event)
+{
+    port_t *p = get_port(portHandle);
+    if (p == NULL)
+        return XL_ERR_INVALID_PORT;
+    return pop_event(p, event, FR_EVENT_SIZE) ? XL_SUCCESS : XL_ERR_QUEUE_IS_EMPTY;
 }

@@ -387,6 +387,7 @@ namespace vxlapi_NET
         {
             pxlFrChannelConfig.cfgMode = (XLDefine.XL_FlexRay_ConfigMode)Extract_UINT(byteArray, ((int)MEMORYMAP_FR.XL_FR_CHANNEL_CONF_CFGMODE));
             pxlFrChannelConfig.status = (XLDefine.XL_FlexRay_Status)Extract_UINT(byteArray, ((int)MEMORYMAP_FR.XL_FR_CHANNEL_CONF_STATUS));
+            byteArray = System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Skip(byteArray, (int)MEMORYMAP_FR.XL_FR_CHANNEL_CONF_XL_FR_CLUSTER_CONF));
 
             pxlFrChannelConfig.xlFrClusterConfig.baudrate = Extract_UINT(byteArray, ((int)MEMORYMAP_FR.XL_FR_CLUSTER_CONF_BAUDRATE));
             pxlFrChannelConfig.xlFrClusterConfig.busGuardianEnable = Extract_UINT(byteArray, ((int)MEMORYMAP_FR.XL_FR_CLUSTER_CONF_BUSGUARDIANENABLE));
@@ -417,6 +418,7 @@ namespace vxlapi_NET
             pxlFrChannelConfig.xlFrClusterConfig.gNetworkManagementVectorLength = Extract_UINT(byteArray, ((int)MEMORYMAP_FR.XL_FR_CLUSTER_CONF_GNETWORKMANAGEMENTVECTORLENGTH));
             pxlFrChannelConfig.xlFrClusterConfig.gNumberOfMinislots = Extract_UINT(byteArray, ((int)MEMORYMAP_FR.XL_FR_CLUSTER_CONF_GNUMBEROFMINISLOTS));
             pxlFrChannelConfig.xlFrClusterConfig.gNumberOfStaticSlots = Extract_UINT(byteArray, ((int)MEMORYMAP_FR.XL_FR_CLUSTER_CONF_GNUMBEROFSTATICSLOTS));
+            pxlFrChannelConfig.xlFrClusterConfig.gOffsetCorrectionStart = Extract_UINT(byteArray, ((int)MEMORYMAP_FR.XL_FR_CLUSTER_CONF_GOFFSETCORRECTIONSTART));
             pxlFrChannelConfig.xlFrClusterConfig.gPayloadLengthStatic = Extract_UINT(byteArray, ((int)MEMORYMAP_FR.XL_FR_CLUSTER_CONF_GPAYLOADLENGTHSTATIC));
             pxlFrChannelConfig.xlFrClusterConfig.gSyncNodeMax = Extract_UINT(byteArray, ((int)MEMORYMAP_FR.XL_FR_CLUSTER_CONF_GSYNCNODEMAX));
             pxlFrChannelConfig.xlFrClusterConfig.pAllowHaltDueToClock = Extract_UINT(byteArray, ((int)MEMORYMAP_FR.XL_FR_CLUSTER_CONF_PALLOWHALTDUETOCLOCK));
@@ -1183,8 +1185,8 @@ namespace vxlapi_NET
                 if (driverConfig.channel[i].busParams.busType == XLDefine.XL_BusTypes.XL_BUS_TYPE_FLEXRAY)
                 {
                     driverConfig.channel[i].busParams.dataFr.status = Extract_UINT(byteArray, ((Int32)MEMORYMAP_GENERAL.BUSPARAMS_STATUS + i * (int)MEMORYMAP_GENERAL.CHNCONF_CHANNEL_JMP));
-                    driverConfig.channel[i].busParams.dataFr.cfgMode = Extract_BYTE(byteArray, ((Int32)MEMORYMAP_GENERAL.BUSPARAMS_CFGMODE + i * (int)MEMORYMAP_GENERAL.CHNCONF_CHANNEL_JMP));
-                    driverConfig.channel[i].busParams.dataFr.baudrate = Extract_BYTE(byteArray, ((Int32)MEMORYMAP_GENERAL.BUSPARAMS_BAUDRATE + i * (int)MEMORYMAP_GENERAL.CHNCONF_CHANNEL_JMP));
+                    driverConfig.channel[i].busParams.dataFr.cfgMode = Extract_UINT(byteArray, ((Int32)MEMORYMAP_GENERAL.BUSPARAMS_CFGMODE + i * (int)MEMORYMAP_GENERAL.CHNCONF_CHANNEL_JMP));
+                    driverConfig.channel[i].busParams.dataFr.baudrate = Extract_UINT(byteArray, ((Int32)MEMORYMAP_GENERAL.BUSPARAMS_BAUDRATE + i * (int)MEMORYMAP_GENERAL.CHNCONF_CHANNEL_JMP));
                 }
 
                 if (driverConfig.channel[i].busParams.busType == XLDefine.XL_BusTypes.XL_BUS_TYPE_A429)
