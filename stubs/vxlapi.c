@@ -64,6 +64,7 @@ typedef struct {
     struct { uint8_t on, dlc, data[8]; uint16_t checksum; } linResponse[64];   /* the slave's responses by id */
     uint8_t frCluster[316], frConfigured, frStarted, frSlotBlocked[2048 / 8];
     unsigned frMode, frStartup;
+    uint8_t ethConfig[28];
 } channel_t;
 
 /* FlexRay channel configuration status (init application present, valid cluster configuration) and mode. */
@@ -1224,4 +1225,114 @@ XLstatus xlFrReceive(int portHandle, uint8_t *event)
     if (p == NULL)
         return XL_ERR_INVALID_PORT;
     return pop_event(p, event, FR_EVENT_SIZE) ? XL_SUCCESS : XL_ERR_QUEUE_IS_EMPTY;
+}
+
+/* ---- Ethernet ---- */
+
+#define ETH_CONFIG_SIZE 28
+#define ETH_EVENT_SIZE 2080
+#define ETH_RAW_DATA_SIZE_MAX 1598
+enum { XL_ETH_EVENT_TAG_FRAMERX = 0x500, XL_ETH_EVENT_TAG_FRAMETX_ACK = 0x510, XL_ETH_EVENT_TAG_CONFIGRESULT = 0x530 };
+
+/* Queues an Ethernet event (MEMORYMAP_ETH); its size counts the bytes after the 32-byte header. */
+static void push_eth_event(port_t *p, uint8_t *ev, uint16_t tag, int channel, uint16_t userHandle, int dataSize)
+{
+    put32(ev, (uint32_t)dataSize);
+    put16(ev + 4, tag);
+    put16(ev + 6, (uint16_t)channel);
+    put32(ev + 8, userHandle);
+    put64(ev + 16, port_time(p));
+    put64(ev + 24, port_time(p));
+    push_event(p, ev, 32 + dataSize);
+}
+
+/* The Ethernet frame check sequence: CRC-32 (reflected polynomial 0xEDB88320) over the frame's bytes. */
+static uint32_t eth_crc32(uint32_t crc, const uint8_t *bytes, int length)
+{
+    crc = ~crc;
+    for (int i = 0; i < length; i++) {
+        crc ^= bytes[i];
+        for (int bit = 0; bit < 8; bit++)
+            crc = (crc >> 1) ^ (0xEDB88320u & (0u - (crc & 1)));
+    }
+    return ~crc;
+}
+
+XLstatus xlEthSetConfig(int portHandle, XLaccess accessMask, uint16_t userHandle, const uint8_t *config)
+{
+    port_t *p = get_port(portHandle);
+    XLaccess mask = p ? accessMask & p->accessMask & bus_mask(BUS_ETHERNET) : 0;
+    if (p == NULL)
+        return XL_ERR_INVALID_PORT;
+    for (int i = 0; i < CHANNEL_COUNT; i++)
+        if (mask & (1ull << i)) {
+            memcpy(channels[i].ethConfig, config, ETH_CONFIG_SIZE);
+            uint8_t ev[36] = { 0 };                           /* result 0 */
+            push_eth_event(p, ev, XL_ETH_EVENT_TAG_CONFIGRESULT, i, userHandle, 4);
+        }
+    return mask ? XL_SUCCESS : XL_ERR_INVALID_ACCESS;
+}
+
+XLstatus xlEthGetConfig(int portHandle, XLaccess accessMask, uint16_t userHandle, uint8_t *config)
+{
+    (void)userHandle;
+    port_t *p = get_port(portHandle);
+    XLaccess mask = p ? accessMask & p->accessMask & bus_mask(BUS_ETHERNET) : 0;
+    if (mask == 0)
+        return p ? XL_ERR_INVALID_ACCESS : XL_ERR_INVALID_PORT;
+    memcpy(config, channels[first_channel(mask)].ethConfig, ETH_CONFIG_SIZE);
+    return XL_SUCCESS;
+}
+
+/* The tx frame: frame id 0, flags 4, dataLen 8, dest MAC 28, source MAC 34, frame data from 40. */
+XLstatus xlEthTransmit(int portHandle, XLaccess accessMask, uint16_t userHandle, const uint8_t *frame)
+{
+    port_t *p = get_port(portHandle);
+    if (p == NULL)
+        return XL_ERR_INVALID_PORT;
+    XLaccess senders = accessMask & p->activeMask & bus_mask(BUS_ETHERNET);
+    if (senders == 0)
+        return XL_ERR_PORT_IS_OFFLINE;
+    int from = first_channel(senders), length = get16(frame + 8);
+    if (length > ETH_RAW_DATA_SIZE_MAX)
+        return XL_ERR_WRONG_PARAMETER;
+    /* tag data as received: frame id 32, dataLen 40, fcs 56, dest MAC 60, source MAC 66, frame data from 72 */
+    uint8_t ev[ETH_EVENT_SIZE] = { 0 };
+    put32(ev + 32, get32(frame));
+    put16(ev + 40, (uint16_t)length);
+    memcpy(ev + 60, frame + 28, 12);
+    memcpy(ev + 72, frame + 40, (size_t)length);
+    put32(ev + 56, eth_crc32(eth_crc32(0, frame + 28, 12), frame + 40, length));
+    for (int i = 0; i < MAX_PORTS; i++) {
+        port_t *q = &ports[i];
+        XLaccess receivers = q->activeMask & bus_mask(BUS_ETHERNET) & ~(1ull << from);
+        if (!q->open || q == p || receivers == 0)
+            continue;
+        uint8_t rx[ETH_EVENT_SIZE];
+        memcpy(rx, ev, sizeof rx);
+        push_eth_event(q, rx, XL_ETH_EVENT_TAG_FRAMERX, first_channel(receivers), 0, 40 + length);
+    }
+    put32(ev + 36, get32(frame + 4));                     /* the ack carries the flags where rx has frameDuration */
+    push_eth_event(p, ev, XL_ETH_EVENT_TAG_FRAMETX_ACK, from, userHandle, 40 + length);
+    return XL_SUCCESS;
+}
+
+XLstatus xlEthReceive(int portHandle, uint8_t *event)
+{
+    port_t *p = get_port(portHandle);
+    if (p == NULL)
+        return XL_ERR_INVALID_PORT;
+    return pop_event(p, event, ETH_EVENT_SIZE) ? XL_SUCCESS : XL_ERR_QUEUE_IS_EMPTY;
+}
+
+/* Virtual hardware has no bypass relay and no status LED. */
+XLstatus xlEthSetBypass(int portHandle, XLaccess accessMask, uint16_t userHandle, unsigned mode)
+{
+    (void)accessMask; (void)userHandle; (void)mode;
+    return get_port(portHandle) ? XL_SUCCESS : XL_ERR_INVALID_PORT;
+}
+
+XLstatus xlEthTwinkleStatusLed(int portHandle, XLaccess accessMask, uint16_t userHandle)
+{
+    return xlEthSetBypass(portHandle, accessMask, userHandle, 0);
 }
