@@ -65,11 +65,14 @@ typedef struct {
     uint8_t frCluster[316], frConfigured, frStarted, frSlotBlocked[2048 / 8];
     unsigned frMode, frStartup;
     uint8_t ethConfig[28];
+    unsigned a429Direction, a429Bitrate, a429Parity, a429MinGap, a429MinBitrate, a429MaxBitrate, a429AutoBaudrate;
 } channel_t;
 
 /* FlexRay channel configuration status (init application present, valid cluster configuration) and mode. */
 #define FR_STATUS(c) (0x1u | ((c)->frConfigured ? 0x4u : 0))
 #define FR_CFG_MODE 1u
+#define A429_TX 1
+#define A429_RX 2
 
 typedef struct {
     char name[32];
@@ -290,6 +293,15 @@ XLstatus xlGetDriverConfig(uint8_t *config)
             put32(ch + 115, FR_STATUS(c));
             put32(ch + 119, FR_CFG_MODE);
             put32(ch + 123, get32(c->frCluster + 4) ? get32(c->frCluster + 4) : 10000000);   /* the cluster's baudrate */
+        } else if (c->busType == BUS_A429) {
+            put16(ch + 115, (uint16_t)c->a429Direction);
+            put32(ch + 119, c->a429Bitrate);
+            if (c->a429Direction == A429_TX) {
+                put32(ch + 123, c->a429Parity); put32(ch + 127, c->a429MinGap);
+            } else {
+                put32(ch + 123, c->a429MinBitrate); put32(ch + 127, c->a429MaxBitrate); put32(ch + 131, c->a429Parity);
+                put32(ch + 135, c->a429MinGap); put32(ch + 139, c->a429AutoBaudrate);
+            }
         }
         put32(ch + 147, DRIVER_VERSION);
         put32(ch + 151, 3);
@@ -1335,4 +1347,105 @@ XLstatus xlEthSetBypass(int portHandle, XLaccess accessMask, uint16_t userHandle
 XLstatus xlEthTwinkleStatusLed(int portHandle, XLaccess accessMask, uint16_t userHandle)
 {
     return xlEthSetBypass(portHandle, accessMask, userHandle, 0);
+}
+
+/* ---- ARINC 429 ---- */
+
+#define A429_EVENT_SIZE 52
+#define A429_MESSAGE_SIZE 24
+#define XL_A429_EV_RX_ERROR_PARITY 1
+enum { XL_A429_EV_TAG_TX_OK = 0x0600, XL_A429_EV_TAG_RX_OK = 0x0608, XL_A429_EV_TAG_RX_ERR = 0x0609 };
+
+/* Queues an A429 event (the 52 bytes that Read_A429RxEvent reads). */
+static void push_a429_event(port_t *p, uint8_t *ev, uint16_t tag, int channel, uint32_t userHandle)
+{
+    put32(ev, A429_EVENT_SIZE);
+    put16(ev + 4, tag);
+    ev[6] = (uint8_t)channel;
+    put32(ev + 8, userHandle);
+    put64(ev + 16, port_time(p));
+    put64(ev + 24, port_time(p));
+    push_event(p, ev, A429_EVENT_SIZE);
+}
+
+/* Direction 0, then TX: bitrate 4, parity 8, minGap 12; RX: bitrate 4, minBitrate 8, maxBitrate 12, parity 16,
+   minGap 20, autoBaudrate 24. */
+XLstatus xlA429SetChannelParams(int portHandle, XLaccess accessMask, const uint8_t *params)
+{
+    port_t *p = get_port(portHandle);
+    XLstatus status = check_init(p, accessMask);
+    if (status != XL_SUCCESS)
+        return status;
+    unsigned direction = get16(params);
+    for (int i = 0; i < CHANNEL_COUNT; i++) {
+        if (!(accessMask & p->accessMask & (1ull << i)))
+            continue;
+        channel_t *c = &channels[i];
+        c->a429Direction = direction;
+        c->a429Bitrate = get32(params + 4);
+        c->a429Parity = get32(params + (direction == A429_TX ? 8 : 16));
+        c->a429MinGap = get32(params + (direction == A429_TX ? 12 : 20));
+        c->a429MinBitrate = direction == A429_RX ? get32(params + 8) : 0;
+        c->a429MaxBitrate = direction == A429_RX ? get32(params + 12) : 0;
+        c->a429AutoBaudrate = direction == A429_RX ? get32(params + 24) : 0;
+    }
+    return XL_SUCCESS;
+}
+
+/* Each message: userHandle 0, label 16, data 20; it reaches the active RX channels of the bus. */
+XLstatus xlA429Transmit(int portHandle, XLaccess accessMask, unsigned msgCnt, unsigned *msgCntSent, const uint8_t *messages)
+{
+    port_t *p = get_port(portHandle);
+    if (p == NULL)
+        return XL_ERR_INVALID_PORT;
+    XLaccess senders = accessMask & p->activeMask & bus_mask(BUS_A429);
+    if (senders == 0)
+        return XL_ERR_PORT_IS_OFFLINE;
+    const channel_t *tx = &channels[first_channel(senders)];
+    if (tx->a429Direction != A429_TX)
+        return XL_ERR_WRONG_PARAMETER;
+    uint32_t frameLength = tx->a429Bitrate ? (uint32_t)(32ull * 1000000000u / tx->a429Bitrate) : 0;   /* 32 bits, in ns */
+    for (unsigned m = 0; m < msgCnt; m++) {
+        const uint8_t *msg = messages + m * A429_MESSAGE_SIZE;
+        uint8_t label = msg[16];
+        uint32_t data = get32(msg + 20);
+        for (int i = 0; i < MAX_PORTS; i++) {
+            port_t *q = &ports[i];
+            for (int r = 0; r < CHANNEL_COUNT; r++) {
+                if (!q->open || !(q->activeMask & bus_mask(BUS_A429) & (1ull << r)) || channels[r].a429Direction != A429_RX)
+                    continue;
+                uint8_t ev[A429_EVENT_SIZE] = { 0 };
+                put32(ev + 32, frameLength);
+                put32(ev + 36, tx->a429Bitrate);
+                if (channels[r].a429Parity == tx->a429Parity) {
+                    ev[40] = label;
+                    put32(ev + 44, data);
+                    push_a429_event(q, ev, XL_A429_EV_TAG_RX_OK, r, 0);
+                } else {           /* bitLengthOfLastBit 40, errorPosition 44, errorReason 45, label 46, data 48 */
+                    put32(ev + 40, tx->a429Bitrate ? 1000000000u / tx->a429Bitrate : 0);
+                    ev[44] = 32;                                     /* the parity bit */
+                    ev[45] = XL_A429_EV_RX_ERROR_PARITY;
+                    ev[46] = label;
+                    put32(ev + 48, data);
+                    push_a429_event(q, ev, XL_A429_EV_TAG_RX_ERR, r, 0);
+                }
+            }
+        }
+        uint8_t ok[A429_EVENT_SIZE] = { 0 };
+        put32(ok + 32, frameLength);
+        put32(ok + 36, tx->a429Bitrate);
+        ok[40] = label;
+        put32(ok + 44, data);
+        push_a429_event(p, ok, XL_A429_EV_TAG_TX_OK, first_channel(senders), get16(msg));
+    }
+    *msgCntSent = msgCnt;
+    return XL_SUCCESS;
+}
+
+XLstatus xlA429Receive(int portHandle, uint8_t *event)
+{
+    port_t *p = get_port(portHandle);
+    if (p == NULL)
+        return XL_ERR_INVALID_PORT;
+    return pop_event(p, event, A429_EVENT_SIZE) ? XL_SUCCESS : XL_ERR_QUEUE_IS_EMPTY;
 }

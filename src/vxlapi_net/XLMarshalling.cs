@@ -107,11 +107,11 @@ namespace vxlapi_NET
                     tempXLevent.a429RxErrMsg.frameLength = Extract_UINT(byteArray, 32);
                     tempXLevent.a429RxErrMsg.bitrate = Extract_UINT(byteArray, 36);
                     tempXLevent.a429RxErrMsg.bitLengthOfLastBit = Extract_UINT(byteArray, 40);
-                    tempXLevent.a429RxErrMsg.errorPosition = Extract_BYTE(byteArray, 41);
-                    tempXLevent.a429RxErrMsg.errorReason = Extract_BYTE(byteArray, 42);
-                    tempXLevent.a429RxErrMsg.label = Extract_BYTE(byteArray, 43);
-                    tempXLevent.a429RxErrMsg.res1 = Extract_BYTE(byteArray, 44);
-                    tempXLevent.a429RxErrMsg.data = Extract_UINT(byteArray, 45);
+                    tempXLevent.a429RxErrMsg.errorPosition = Extract_BYTE(byteArray, 44);
+                    tempXLevent.a429RxErrMsg.errorReason = Extract_BYTE(byteArray, 45);
+                    tempXLevent.a429RxErrMsg.label = Extract_BYTE(byteArray, 46);
+                    tempXLevent.a429RxErrMsg.res1 = Extract_BYTE(byteArray, 47);
+                    tempXLevent.a429RxErrMsg.data = Extract_UINT(byteArray, 48);
                     break;
 
                 case XLDefine.XL_A429_EventTags.XL_A429_EV_TAG_BUS_STATISTIC:
@@ -1098,13 +1098,13 @@ namespace vxlapi_NET
             BUSPARAMS_BAUDRATE = 123,
             BUSPARAMS_CHANNELDIRECTION = 115,
             BUSPARAMS_A429BITRATE = 119,
-            BUSPARAMS_TXPARITY = 124,
-            BUSPARAMS_TXMINGAP = 128,
-            BUSPARAMS_MINBITRATE = 124,
-            BUSPARAMS_MAXBITRATE = 128,
-            BUSPARAMS_RXPARITY = 132,
-            BUSPARAMS_RXMINGAP = 136,
-            BUSPARAMS_AUTOBAUTRATE = 140,
+            BUSPARAMS_TXPARITY = 123,
+            BUSPARAMS_TXMINGAP = 127,
+            BUSPARAMS_MINBITRATE = 123,
+            BUSPARAMS_MAXBITRATE = 127,
+            BUSPARAMS_RXPARITY = 131,
+            BUSPARAMS_RXMINGAP = 135,
+            BUSPARAMS_AUTOBAUTRATE = 139,
             CHNCONF_DRIVERVERSION = 147,
             CHNCONF_INTERFACEVERSION = 151,
             CHNCONF_RAWDATA = 155,
