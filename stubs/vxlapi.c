@@ -23,6 +23,7 @@ enum {
 
 /* event tags of the 48-byte XLevent, and of the CAN FD events */
 enum { XL_RECEIVE_MSG = 0x01, XL_CHIP_STATE = 0x04, XL_TIMER = 0x08, XL_TRANSMIT_MSG = 0x0A, XL_SYNC_PULSE = 0x0B };
+enum { XL_RECEIVE_DAIO_DATA = 0x20, XL_RECEIVE_DAIO_PIGGY = 0x22 };
 enum { XL_LIN_MSG = 0x14, XL_LIN_NOANS = 0x17, XL_LIN_WAKEUP = 0x18, XL_LIN_SLEEP = 0x19 };
 enum { XL_CAN_EV_TAG_RX_OK = 0x0400, XL_CAN_EV_TAG_TX_OK = 0x0404, XL_CAN_EV_TAG_CHIP_STATE = 0x0409, XL_CAN_EV_TAG_TX_MSG = 0x0440 };
 
@@ -66,6 +67,10 @@ typedef struct {
     unsigned frMode, frStartup;
     uint8_t ethConfig[28];
     unsigned a429Direction, a429Bitrate, a429Parity, a429MinGap, a429MinBitrate, a429MaxBitrate, a429AutoBaudrate;
+    /* DAIO/IO: line configuration, and the values the outputs drive, which the inputs read back */
+    unsigned digitalInputs, digitalOutputs, analogInputs, analogOutputs, analogHighRange, ioPortType, ioPortMask;
+    unsigned digitalValue, analogValue[4], pwmFrequency, pwmValue, triggerMask, triggerLevel, triggerMode, ioTrigger[3];
+    uint8_t ioPortFunction[8];
 } channel_t;
 
 /* FlexRay channel configuration status (init application present, valid cluster configuration) and mode. */
@@ -94,6 +99,7 @@ typedef struct {
     int notifyHandle, signaled;
     uint64_t timeBase, timerRate, nextTimer;
     unsigned txReceipts, txRequests, noErrorFrames, noChipStates, frSpy;
+    uint64_t measurementInterval, nextMeasurement;
 } port_t;
 
 static channel_t channels[CHANNEL_COUNT];
@@ -228,6 +234,8 @@ static void push_fd_event(port_t *p, uint8_t *ev, uint16_t tag, int channel, int
     push_event(p, ev, size);
 }
 
+static void daio_measurement(port_t *p, int channel);
+
 /* Events that the virtual hardware produces by itself are made when the queue is looked at. */
 static void pump(port_t *p)
 {
@@ -236,6 +244,10 @@ static void pump(port_t *p)
         uint8_t ev[XL_EVENT_SIZE] = { XL_TIMER };
         push_xl_event(p, ev, first_channel(p->accessMask));
         p->nextTimer = now + p->timerRate;
+    }
+    if (p->measurementInterval && now >= p->nextMeasurement) {
+        daio_measurement(p, first_channel(p->accessMask));
+        p->nextMeasurement = now + p->measurementInterval;
     }
 }
 
@@ -1448,4 +1460,139 @@ XLstatus xlA429Receive(int portHandle, uint8_t *event)
     if (p == NULL)
         return XL_ERR_INVALID_PORT;
     return pop_event(p, event, A429_EVENT_SIZE) ? XL_SUCCESS : XL_ERR_QUEUE_IS_EMPTY;
+}
+
+/* ---- DAIO (IOcab) and IOpiggy: virtual IO whose inputs read back what its outputs drive ---- */
+
+#define XL_DAIO_DATA_VALUE_DIGITAL 0x0001
+#define XL_DAIO_DATA_VALUE_ANALOG 0x0002
+#define XL_DAIO_DATA_PWM 0x0010
+#define XL_DAIO_PORT_TYPE_MASK_DIGITAL 1
+#define XL_DAIO_PORT_TYPE_MASK_ANALOG 2
+#define XL_DAIO_EVT_ID_DIGITAL 1
+#define XL_DAIO_EVT_ID_ANALOG 2
+
+/* An XL_RECEIVE_DAIO_DATA event (MEMORYMAP_DAIO, packed) with the lines and the last values driven. */
+static void daio_measurement(port_t *p, int channel)
+{
+    const channel_t *c = &channels[channel];
+    uint8_t ev[XL_EVENT_SIZE] = { XL_RECEIVE_DAIO_DATA };
+    put16(ev + 16, XL_DAIO_DATA_VALUE_DIGITAL | XL_DAIO_DATA_VALUE_ANALOG | XL_DAIO_DATA_PWM);
+    ev[22] = (uint8_t)(c->digitalInputs | c->digitalOutputs);
+    ev[23] = (uint8_t)c->digitalValue;
+    ev[24] = (uint8_t)(c->analogInputs | c->analogOutputs);
+    for (int i = 0; i < 4; i++)
+        put16(ev + 26 + 2 * i, (uint16_t)c->analogValue[i]);
+    put32(ev + 34, c->pwmFrequency);
+    put16(ev + 38, (uint16_t)c->pwmValue);
+    push_xl_event(p, ev, channel);
+}
+
+XLstatus xlDAIOSetDigitalParameters(int portHandle, XLaccess accessMask, unsigned inputMask, unsigned outputMask)
+{
+    FOR_PORT_CHANNELS(portHandle, accessMask, c->digitalInputs = inputMask; c->digitalOutputs = outputMask)
+}
+
+XLstatus xlDAIOSetAnalogParameters(int portHandle, XLaccess accessMask, unsigned inputMask, unsigned outputMask, unsigned highRangeMask)
+{
+    FOR_PORT_CHANNELS(portHandle, accessMask, c->analogInputs = inputMask; c->analogOutputs = outputMask; c->analogHighRange = highRangeMask)
+}
+
+XLstatus xlDAIOSetDigitalOutput(int portHandle, XLaccess accessMask, unsigned outputMask, unsigned valuePattern)
+{
+    FOR_PORT_CHANNELS(portHandle, accessMask, c->digitalValue = (c->digitalValue & ~outputMask) | (valuePattern & outputMask))
+}
+
+XLstatus xlDAIOSetAnalogOutput(int portHandle, XLaccess accessMask, unsigned line1, unsigned line2, unsigned line3, unsigned line4)
+{
+    FOR_PORT_CHANNELS(portHandle, accessMask,
+        c->analogValue[0] = line1; c->analogValue[1] = line2; c->analogValue[2] = line3; c->analogValue[3] = line4)
+}
+
+XLstatus xlDAIOSetPWMOutput(int portHandle, XLaccess accessMask, unsigned frequency, unsigned value)
+{
+    FOR_PORT_CHANNELS(portHandle, accessMask, c->pwmFrequency = frequency; c->pwmValue = value)
+}
+
+XLstatus xlDAIOSetAnalogTrigger(int portHandle, XLaccess accessMask, unsigned triggerMask, unsigned triggerLevel, unsigned triggerEventMode)
+{
+    FOR_PORT_CHANNELS(portHandle, accessMask, c->triggerMask = triggerMask; c->triggerLevel = triggerLevel; c->triggerMode = triggerEventMode)
+}
+
+XLstatus xlDAIORequestMeasurement(int portHandle, XLaccess accessMask)
+{
+    FOR_PORT_CHANNELS(portHandle, accessMask, (void)c; daio_measurement(p, i))
+}
+
+/* Measurements every measurementInterval ms. */
+XLstatus xlDAIOSetMeasurementFrequency(int portHandle, XLaccess accessMask, unsigned measurementInterval)
+{
+    (void)accessMask;
+    port_t *p = get_port(portHandle);
+    if (p == NULL)
+        return XL_ERR_INVALID_PORT;
+    p->measurementInterval = (uint64_t)measurementInterval * 1000000u;
+    p->nextMeasurement = now_ns() + p->measurementInterval;
+    return XL_SUCCESS;
+}
+
+/* portType 0, portMask 4, portFunction[8] from 8. */
+XLstatus xlIoConfigurePorts(int portHandle, XLaccess accessMask, const uint8_t *setPort)
+{
+    FOR_PORT_CHANNELS(portHandle, accessMask,
+        c->ioPortType = get32(setPort); c->ioPortMask = get32(setPort + 4);
+        for (int f = 0; f < 8; f++) c->ioPortFunction[f] = (uint8_t)get32(setPort + 8 + 4 * f))
+}
+
+/* portMask 0, valueMask 4. */
+XLstatus xlIoSetDigitalOutput(int portHandle, XLaccess accessMask, const uint8_t *digitalParams)
+{
+    return xlDAIOSetDigitalOutput(portHandle, accessMask, get32(digitalParams), get32(digitalParams + 4));
+}
+
+/* portMask 0, value[8] from 4; the virtual piggy has four analog lines. */
+XLstatus xlIoSetAnalogOutput(int portHandle, XLaccess accessMask, const uint8_t *analogParams)
+{
+    FOR_PORT_CHANNELS(portHandle, accessMask,
+        for (int line = 0; line < 4; line++)
+            if (get32(analogParams) & (1u << line)) c->analogValue[line] = get32(analogParams + 4 + 4 * line))
+}
+
+/* portTypeMask 0, triggerType 4, cycleTime 8. */
+XLstatus xlIoSetTriggerMode(int portHandle, XLaccess accessMask, const uint8_t *triggerMode)
+{
+    FOR_PORT_CHANNELS(portHandle, accessMask, for (int f = 0; f < 3; f++) c->ioTrigger[f] = get32(triggerMode + 4 * f))
+}
+
+/* Virtual lines have no thresholds and no output levels. */
+XLstatus xlIoSetDigInThreshold(int portHandle, XLaccess accessMask, unsigned level)
+{
+    (void)accessMask; (void)level;
+    return get_port(portHandle) ? XL_SUCCESS : XL_ERR_INVALID_PORT;
+}
+
+XLstatus xlIoSetDigOutLevel(int portHandle, XLaccess accessMask, unsigned level)
+{
+    return xlIoSetDigInThreshold(portHandle, accessMask, level);
+}
+
+/* One XL_RECEIVE_DAIO_PIGGY event per port type: digital input data, or the four measured analog values. */
+XLstatus xlIoStartSampling(int portHandle, XLaccess accessMask, unsigned portTypeMask)
+{
+    FOR_PORT_CHANNELS(portHandle, accessMask,
+        if (portTypeMask & XL_DAIO_PORT_TYPE_MASK_DIGITAL) {
+            uint8_t ev[XL_EVENT_SIZE] = { XL_RECEIVE_DAIO_PIGGY };
+            put32(ev + 16, XL_DAIO_EVT_ID_DIGITAL);
+            put32(ev + 20, c->ioTrigger[1]);
+            put32(ev + 24, c->digitalValue);
+            push_xl_event(p, ev, i);
+        }
+        if (portTypeMask & XL_DAIO_PORT_TYPE_MASK_ANALOG) {
+            uint8_t ev[XL_EVENT_SIZE] = { XL_RECEIVE_DAIO_PIGGY };
+            put32(ev + 16, XL_DAIO_EVT_ID_ANALOG);
+            put32(ev + 20, c->ioTrigger[1]);
+            for (int line = 0; line < 4; line++)
+                put32(ev + 24 + 4 * line, c->analogValue[line]);
+            push_xl_event(p, ev, i);
+        })
 }
