@@ -1596,3 +1596,29 @@ XLstatus xlIoStartSampling(int portHandle, XLaccess accessMask, unsigned portTyp
             push_xl_event(p, ev, i);
         })
 }
+
+/* ---- licences and key boxes: the virtual hardware has none ---- */
+
+#define LICENSE_INFO_SIZE 66
+#define XL_ERR_HW_NOT_PRESENT 129
+
+/* Each 66-byte entry: bAvailable, then the licence name; all entries are marked not available. */
+XLstatus xlGetLicenseInfo(XLaccess channelMask, uint8_t *licInfoArray, unsigned licInfoArraySize)
+{
+    if ((channelMask & ((1ull << CHANNEL_COUNT) - 1)) == 0)
+        return XL_ERR_INVALID_CHANNEL_MASK;
+    memset(licInfoArray, 0, (size_t)licInfoArraySize * LICENSE_INFO_SIZE);
+    return XL_SUCCESS;
+}
+
+XLstatus xlGetKeymanBoxes(unsigned *boxCount)
+{
+    *boxCount = 0;
+    return XL_SUCCESS;
+}
+
+XLstatus xlGetKeymanInfo(unsigned boxIndex, unsigned *boxMask, unsigned *boxSerial, uint64_t *licInfo)
+{
+    (void)boxIndex; (void)boxMask; (void)boxSerial; (void)licInfo;
+    return XL_ERR_HW_NOT_PRESENT;
+}
