@@ -17,8 +17,9 @@ typedef short XLstatus;
 typedef unsigned long long XLaccess;
 
 enum {
-    XL_SUCCESS = 0, XL_ERR_QUEUE_IS_EMPTY = 10, XL_ERR_WRONG_PARAMETER = 101, XL_ERR_NOT_SUPPORTED = 205, XL_ERR_INVALID_ACCESS = 112, XL_ERR_PORT_IS_OFFLINE = 113,
-    XL_ERR_INVALID_PORT = 118, XL_ERR_INIT_ACCESS_MISSING = 158, XL_ERR_INVALID_CHANNEL_MASK = 204, XL_ERROR = 255
+    XL_SUCCESS = 0, XL_ERR_QUEUE_IS_EMPTY = 10, XL_ERR_WRONG_PARAMETER = 101, XL_ERR_INVALID_ACCESS = 112,
+    XL_ERR_PORT_IS_OFFLINE = 113, XL_ERR_INVALID_PORT = 118, XL_ERR_HW_NOT_PRESENT = 129, XL_ERR_INIT_ACCESS_MISSING = 158,
+    XL_ERR_INVALID_CHANNEL_MASK = 204, XL_ERR_NOT_SUPPORTED = 205, XL_ERROR = 255
 };
 
 /* event tags of the 48-byte XLevent, and of the CAN FD events */
@@ -1600,7 +1601,6 @@ XLstatus xlIoStartSampling(int portHandle, XLaccess accessMask, unsigned portTyp
 /* ---- licences and key boxes: the virtual hardware has none ---- */
 
 #define LICENSE_INFO_SIZE 66
-#define XL_ERR_HW_NOT_PRESENT 129
 
 /* Each 66-byte entry: bAvailable, then the licence name; all entries are marked not available. */
 XLstatus xlGetLicenseInfo(XLaccess channelMask, uint8_t *licInfoArray, unsigned licInfoArraySize)
