@@ -98,7 +98,14 @@ namespace vxlapi_NET.Tests
                 Assert.Equal(XLDefine.XL_Status.XL_SUCCESS, d.XL_Receive(port, ref ev));
                 Assert.Equal(XLDefine.XL_EventTags.XL_TIMER, ev.tag);
 
-                Assert.Equal(XLDefine.XL_Status.XL_SUCCESS, d.XL_SetTimerRate(port, 0));
+                ulong timerMask = Can1;
+                uint rate = 0;
+                Assert.Equal(XLDefine.XL_Status.XL_SUCCESS, d.XL_SetTimerRateAndChannel(port, ref timerMask, ref rate));
+                Assert.Equal((Can1, 0u), (timerMask, rate));
+                Assert.Equal(XLDefine.XL_Status.XL_SUCCESS, d.XL_ResetClock(port));
+                ulong time = ulong.MaxValue;
+                Assert.Equal(XLDefine.XL_Status.XL_SUCCESS, d.XL_GetSyncTime(port, ref time));
+                Assert.True(time < 1000000000);
                 Assert.Equal(XLDefine.XL_Status.XL_SUCCESS, d.XL_GenerateSyncPulse(port, Can1));
                 Assert.Equal(XLDefine.XL_Status.XL_SUCCESS, d.XL_Receive(port, ref ev));
                 Assert.Equal(XLDefine.XL_EventTags.XL_SYNC_PULSE, ev.tag);

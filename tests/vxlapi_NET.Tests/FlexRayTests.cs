@@ -50,9 +50,14 @@ namespace vxlapi_NET.Tests
                 XLClass.xl_fr_set_modes modes = new XLClass.xl_fr_set_modes { frMode = XLDefine.XL_FlexRay_Mode.XL_FR_MODE_NORMAL, frStartupAttributes = XLDefine.XL_FlexRay_StartupAttributes.XL_FR_MODE_COLDSTART_LEADING };
                 Assert.Equal(XLDefine.XL_Status.XL_SUCCESS, d.XL_FrSetMode(tx, Fr1, modes));
                 Assert.Equal(XLDefine.XL_Status.XL_SUCCESS, d.XL_FrInitStartupAndSync(tx, Fr1, new XLClass.xl_fr_event()));
+                Assert.Equal(XLDefine.XL_Status.XL_SUCCESS, d.XL_FrSetTransceiverMode(tx, Fr1, XLDefine.XL_FlexRay_FlagsChip.XL_FR_CHANNEL_A, XLDefine.XL_FlexRay_TansceiverMode.XL_FR_TRANSCEIVER_MODE_NORMAL));
+                Assert.Equal(XLDefine.XL_Status.XL_SUCCESS, d.XL_FrSetupSymbolWindow(tx, Fr1, XLDefine.XL_FlexRay_FlagsChip.XL_FR_CHANNEL_A, XLDefine.XL_FlexRay_SymbolWindowMask.XL_FR_SYMBOL_MTS));
+                int handle = -1;
+                Assert.Equal(XLDefine.XL_Status.XL_SUCCESS, d.XL_SetTimerBaseNotify(rx, ref handle));
 
                 XLClass.xl_fr_event frame = Frame(5);
                 Assert.Equal(XLDefine.XL_Status.XL_SUCCESS, d.XL_FrTransmit(tx, Fr1, ref frame));
+                Assert.Equal(XLDefine.WaitResults.WAIT_OBJECT_0, d.XL_WaitForSingleObject(handle, 1000));
                 XLClass.xl_fr_event rxFrame = Next(d, rx);
                 Assert.Equal(XLDefine.XL_FlexRay_EventTags.XL_FR_RX_FRAME, rxFrame.tag);
                 Assert.Equal((5, 4), (rxFrame.tagData.frRxFrame.slotID, rxFrame.tagData.frRxFrame.payloadLength));
