@@ -622,6 +622,26 @@ static XLstatus check_init(const port_t *p, XLaccess mask)
     return (mask & p->accessMask & ~p->initMask) ? XL_ERR_INIT_ACCESS_MISSING : XL_SUCCESS;
 }
 
+/* The body of a setting call: runs `body` for each channel c of the port in mask. */
+#define FOR_PORT_CHANNELS(portHandle, mask, body) \
+    port_t *p = get_port(portHandle); \
+    if (p == NULL) \
+        return XL_ERR_INVALID_PORT; \
+    FOR_CHANNELS(mask, body)
+
+/* The same for a setting that needs init access on every channel of mask. */
+#define FOR_INIT_CHANNELS(portHandle, mask, body) \
+    port_t *p = get_port(portHandle); \
+    XLstatus status = check_init(p, mask); \
+    if (status != XL_SUCCESS) \
+        return status; \
+    FOR_CHANNELS(mask, body)
+
+#define FOR_CHANNELS(mask, body) \
+    for (int i = 0; i < CHANNEL_COUNT; i++) \
+        if ((mask) & p->accessMask & (1ull << i)) { channel_t *c = &channels[i]; body; } \
+    return XL_SUCCESS;
+
 static int can_accepts(const channel_t *c, uint32_t id)
 {
     if (id & XL_CAN_EXT_MSG_ID)
@@ -804,21 +824,12 @@ XLstatus xlCanRequestChipState(int portHandle, XLaccess accessMask)
 /* Applies the bus params to every channel of the port in mask, once init access is checked. */
 static XLstatus can_set_params(int portHandle, XLaccess mask, uint32_t bitrate, int sjw, int tseg1, int tseg2, int sam)
 {
-    port_t *p = get_port(portHandle);
-    XLstatus status = check_init(p, mask);
-    if (status != XL_SUCCESS)
-        return status;
-    for (int i = 0; i < CHANNEL_COUNT; i++) {
-        if (!(mask & p->accessMask & (1ull << i)))
-            continue;
-        channel_t *c = &channels[i];
+    FOR_INIT_CHANNELS(portHandle, mask,
         c->bitrate = bitrate;
         c->dataBitrate = 0;
         if (sjw >= 0) {
             c->sjw = (uint8_t)sjw; c->tseg1 = (uint8_t)tseg1; c->tseg2 = (uint8_t)tseg2; c->sam = (uint8_t)sam;
-        }
-    }
-    return XL_SUCCESS;
+        })
 }
 
 XLstatus xlCanSetChannelBitrate(int portHandle, XLaccess accessMask, unsigned bitrate)
@@ -868,15 +879,6 @@ XLstatus xlCanSetChannelTransceiver(int portHandle, XLaccess accessMask, int typ
     return get_port(portHandle) ? XL_SUCCESS : XL_ERR_INVALID_PORT;
 }
 
-/* The body of a setting call: runs `body` for each channel c of the port in mask. */
-#define FOR_PORT_CHANNELS(portHandle, mask, body) \
-    port_t *p = get_port(portHandle); \
-    if (p == NULL) \
-        return XL_ERR_INVALID_PORT; \
-    for (int i = 0; i < CHANNEL_COUNT; i++) \
-        if ((mask) & p->accessMask & (1ull << i)) { channel_t *c = &channels[i]; body; } \
-    return XL_SUCCESS;
-
 XLstatus xlCanSetChannelOutput(int portHandle, XLaccess accessMask, int mode)
 {
     FOR_PORT_CHANNELS(portHandle, accessMask, c->outputMode = (uint8_t)mode)
@@ -911,20 +913,11 @@ XLstatus xlCanResetAcceptance(int portHandle, XLaccess accessMask, unsigned idRa
 /* The 40-byte XLcanFdConf: arbitration phase, then data phase (bitrate, sjw, tseg1, tseg2 as 4-byte fields). */
 XLstatus xlCanFdSetConfiguration(int portHandle, XLaccess accessMask, const uint8_t *conf)
 {
-    port_t *p = get_port(portHandle);
-    XLstatus status = check_init(p, accessMask);
-    if (status != XL_SUCCESS)
-        return status;
-    for (int i = 0; i < CHANNEL_COUNT; i++) {
-        if (!(accessMask & p->accessMask & (1ull << i)))
-            continue;
-        channel_t *c = &channels[i];
+    FOR_INIT_CHANNELS(portHandle, accessMask,
         c->bitrate = get32(conf);
         c->sjw = (uint8_t)get32(conf + 4); c->tseg1 = (uint8_t)get32(conf + 8); c->tseg2 = (uint8_t)get32(conf + 12);
         c->dataBitrate = get32(conf + 16);
-        c->sjwDbr = (uint8_t)get32(conf + 20); c->tseg1Dbr = (uint8_t)get32(conf + 24); c->tseg2Dbr = (uint8_t)get32(conf + 28);
-    }
-    return XL_SUCCESS;
+        c->sjwDbr = (uint8_t)get32(conf + 20); c->tseg1Dbr = (uint8_t)get32(conf + 24); c->tseg2Dbr = (uint8_t)get32(conf + 28))
 }
 
 /* ---- LIN ---- */
@@ -987,17 +980,8 @@ static uint8_t lin_checksum(uint8_t id, const uint8_t *data, int dlc, int enhanc
 
 XLstatus xlLinSetChannelParams(int portHandle, XLaccess accessMask, XLlinStatPar statPar)
 {
-    port_t *p = get_port(portHandle);
-    XLstatus status = check_init(p, accessMask);
-    if (status != XL_SUCCESS)
-        return status;
-    for (int i = 0; i < CHANNEL_COUNT; i++)
-        if (accessMask & p->accessMask & (1ull << i)) {
-            channels[i].linMode = statPar.LINMode;
-            channels[i].linBaudrate = statPar.baudrate;
-            channels[i].linVersion = statPar.LINVersion;
-        }
-    return XL_SUCCESS;
+    FOR_INIT_CHANNELS(portHandle, accessMask,
+        c->linMode = statPar.LINMode; c->linBaudrate = statPar.baudrate; c->linVersion = statPar.LINVersion)
 }
 
 XLstatus xlLinSetDLC(int portHandle, XLaccess accessMask, const uint8_t *dlc)
@@ -1385,24 +1369,15 @@ static void push_a429_event(port_t *p, uint8_t *ev, uint16_t tag, int channel, u
    minGap 20, autoBaudrate 24. */
 XLstatus xlA429SetChannelParams(int portHandle, XLaccess accessMask, const uint8_t *params)
 {
-    port_t *p = get_port(portHandle);
-    XLstatus status = check_init(p, accessMask);
-    if (status != XL_SUCCESS)
-        return status;
     unsigned direction = get16(params);
-    for (int i = 0; i < CHANNEL_COUNT; i++) {
-        if (!(accessMask & p->accessMask & (1ull << i)))
-            continue;
-        channel_t *c = &channels[i];
+    FOR_INIT_CHANNELS(portHandle, accessMask,
         c->a429Direction = direction;
         c->a429Bitrate = get32(params + 4);
         c->a429Parity = get32(params + (direction == A429_TX ? 8 : 16));
         c->a429MinGap = get32(params + (direction == A429_TX ? 12 : 20));
         c->a429MinBitrate = direction == A429_RX ? get32(params + 8) : 0;
         c->a429MaxBitrate = direction == A429_RX ? get32(params + 12) : 0;
-        c->a429AutoBaudrate = direction == A429_RX ? get32(params + 24) : 0;
-    }
-    return XL_SUCCESS;
+        c->a429AutoBaudrate = direction == A429_RX ? get32(params + 24) : 0)
 }
 
 /* Each message: userHandle 0, label 16, data 20; it reaches the active RX channels of the bus. */
