@@ -1533,7 +1533,7 @@ namespace vxlapi_NET
         
         internal static byte[] Write_EthernetData(XLClass.T_XL_ETH_DATAFRAME_TX data)
         {
-            byte[] xlEthDataFrame = new byte[1600];
+            byte[] xlEthDataFrame = new byte[((int)MEMORYMAP_ETH.XL_ETH_TX_FRAMEDATA_STARTPOS) + XLDefine.XL_ETH_RAW_DATA_SIZE_MAX];
 
             Insert(xlEthDataFrame, ((int)MEMORYMAP_ETH.XL_ETH_DATAFRAME_TX_FRAMEID), data.frameIdentifier);
             Insert(xlEthDataFrame, ((int)MEMORYMAP_ETH.XL_ETH_DATAFRAME_TX_FLAGS), (UInt32)data.flags);

@@ -44,23 +44,24 @@ namespace vxlapi_NET.Tests
                 Assert.Equal(XLDefine.XL_Status.XL_SUCCESS, d.XL_EthSetBypass(tx, Eth1, 1, XLDefine.XLethernet_BypassMode.XL_ETH_BYPASS_INACTIVE));
                 Assert.Equal(XLDefine.XL_Status.XL_SUCCESS, d.XL_EthTwinkleStatusLed(tx, Eth1, 1));
 
-                XLClass.T_XL_ETH_DATAFRAME_TX frame = new XLClass.T_XL_ETH_DATAFRAME_TX { frameIdentifier = 7, dataLen = 48 };
+                XLClass.T_XL_ETH_DATAFRAME_TX frame = new XLClass.T_XL_ETH_DATAFRAME_TX { frameIdentifier = 7, dataLen = (ushort)XLDefine.XL_ETH_RAW_DATA_SIZE_MAX };
                 frame.destMAC = new byte[] { 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF };
                 frame.sourceMAC = new byte[] { 0x02, 0x00, 0x00, 0x00, 0x00, 0x01 };
                 frame.frameData.ethFrame.etherType = 0x0800;
-                for (int i = 0; i < 46; i++) frame.frameData.ethFrame.payload[i] = (byte)(i + 1);
+                for (int i = 0; i < 1596; i++) frame.frameData.ethFrame.payload[i] = (byte)(i + 1);
                 Assert.Equal(XLDefine.XL_Status.XL_SUCCESS, d.XL_EthTransmit(tx, Eth1, 0x55, frame));
 
                 XLClass.T_XL_ETH_EVENT ev = new XLClass.T_XL_ETH_EVENT();
                 Assert.Equal(XLDefine.XL_Status.XL_SUCCESS, d.XL_EthReceive(rx, ref ev));
                 Assert.Equal(XLDefine.XLethernet_EventTags.XL_ETH_EVENT_TAG_FRAMERX, ev.tag);
                 XLClass.T_XL_ETH_DATAFRAME_RX received = ev.tagData.frameRxOk;
-                Assert.Equal((7u, (ushort)48), (received.frameIdentifier, received.dataLen));
+                Assert.Equal((7u, (ushort)1598), (received.frameIdentifier, received.dataLen));
                 Assert.Equal(frame.destMAC, received.destMAC);
                 Assert.Equal(frame.sourceMAC, received.sourceMAC);
                 Assert.Equal(0x0800, received.frameData.ethFrame.etherType);
-                Assert.Equal(frame.frameData.ethFrame.payload[0..46], received.frameData.ethFrame.payload[0..46]);
-                Assert.Equal(Crc32(received.destMAC.Concat(received.sourceMAC).Concat(received.frameData.rawData.Take(48)).ToArray()), received.fcs);
+                Assert.Equal(frame.frameData.ethFrame.payload[0..1596], received.frameData.ethFrame.payload[0..1596]);
+                Assert.Equal((byte)(1596 % 256), received.frameData.ethFrame.payload[1595]);
+                Assert.Equal(Crc32(received.destMAC.Concat(received.sourceMAC).Concat(received.frameData.rawData.Take(1598)).ToArray()), received.fcs);
 
                 Assert.Equal(XLDefine.XL_Status.XL_SUCCESS, d.XL_EthReceive(tx, ref ev));
                 Assert.Equal((XLDefine.XLethernet_EventTags.XL_ETH_EVENT_TAG_CONFIGRESULT, 0u), (ev.tag, ev.tagData.configResult.result));
