@@ -1,7 +1,7 @@
 /*
  * Stand-in for kernel32's WaitForSingleObject, which XLDriver.XL_WaitForSingleObject imports from kernel32.dll.
  * The handle is the one the driver stand-in (vxlapi.c) gives from xlSetNotification: a file descriptor that is
- * readable while the port's receive queue holds events.
+ * readable while the port's receive queue holds events, or once its next timer or measurement event is due.
  */
 #include <poll.h>
 

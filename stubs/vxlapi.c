@@ -11,7 +11,7 @@
 #include <string.h>
 #include <time.h>
 #include <unistd.h>
-#include <sys/eventfd.h>
+#include <sys/timerfd.h>
 
 typedef short XLstatus;
 typedef unsigned long long XLaccess;
@@ -25,6 +25,7 @@ enum {
 /* event tags of the 48-byte XLevent, and of the CAN FD events */
 enum { XL_RECEIVE_MSG = 0x01, XL_CHIP_STATE = 0x04, XL_TIMER = 0x08, XL_TRANSMIT_MSG = 0x0A, XL_SYNC_PULSE = 0x0B };
 enum { XL_RECEIVE_DAIO_DATA = 0x20, XL_RECEIVE_DAIO_PIGGY = 0x22 };
+enum { XL_DAIO_EVT_ID_DIGITAL = 1, XL_DAIO_EVT_ID_ANALOG = 2 };
 enum { XL_LIN_MSG = 0x14, XL_LIN_NOANS = 0x17, XL_LIN_WAKEUP = 0x18, XL_LIN_SLEEP = 0x19 };
 enum { XL_CAN_EV_TAG_RX_OK = 0x0400, XL_CAN_EV_TAG_TX_OK = 0x0404, XL_CAN_EV_TAG_CHIP_STATE = 0x0409, XL_CAN_EV_TAG_TX_MSG = 0x0440 };
 
@@ -97,7 +98,7 @@ typedef struct {
     XLaccess accessMask, initMask, activeMask;
     unsigned rxQueueSize, queuedBytes, queuedEvents;
     event_t *head, *tail;
-    int notifyHandle, signaled;
+    int notifyHandle;
     uint64_t timeBase, timerRate, nextTimer;
     unsigned txReceipts, txRequests, noErrorFrames, noChipStates, frSpy;
     uint64_t measurementInterval, nextMeasurement;
@@ -165,17 +166,21 @@ static uint64_t port_time(const port_t *p)
     return now_ns() - p->timeBase;
 }
 
-/* The notification handle is signalled while the queue holds events. */
+/* The notification handle is a timerfd on the monotonic clock: expired at once while the queue holds events,
+   else when the next timer or measurement event is due, so that a wait wakes for those too. */
 static void update_signal(port_t *p)
 {
-    uint64_t value = 1;
-    if (p->notifyHandle < 0 || (p->queuedEvents > 0) == p->signaled)
+    uint64_t due = 0;
+    if (p->notifyHandle < 0)
         return;
-    if (p->signaled)
-        (void)!read(p->notifyHandle, &value, sizeof value);
-    else
-        (void)!write(p->notifyHandle, &value, sizeof value);
-    p->signaled = !p->signaled;
+    if (p->timerRate)
+        due = p->nextTimer;
+    if (p->measurementInterval && (due == 0 || p->nextMeasurement < due))
+        due = p->nextMeasurement;
+    if (p->queuedEvents)
+        due = 1;
+    struct itimerspec at = { .it_value = { (time_t)(due / 1000000000u), (long)(due % 1000000000u) } };
+    timerfd_settime(p->notifyHandle, TFD_TIMER_ABSTIME, &at, NULL);
 }
 
 /* Queues an event unless the port's queue has no room left for its bytes. */
@@ -250,6 +255,7 @@ static void pump(port_t *p)
         daio_measurement(p, first_channel(p->accessMask));
         p->nextMeasurement = now + p->measurementInterval;
     }
+    update_signal(p);
 }
 
 static void close_port(port_t *p)
@@ -477,8 +483,7 @@ XLstatus xlSetNotification(int portHandle, int *handle, int queueLevel)
     if (p == NULL)
         return XL_ERR_INVALID_PORT;
     if (p->notifyHandle < 0) {
-        p->notifyHandle = eventfd(0, EFD_NONBLOCK);
-        p->signaled = 0;
+        p->notifyHandle = timerfd_create(CLOCK_MONOTONIC, TFD_NONBLOCK);
         update_signal(p);
     }
     *handle = p->notifyHandle;
@@ -524,6 +529,7 @@ XLstatus xlSetTimerRate(int portHandle, unsigned timerRate)
         return XL_ERR_INVALID_PORT;
     p->timerRate = timerRate;
     p->nextTimer = now_ns() + timerRate;
+    update_signal(p);
     return XL_SUCCESS;
 }
 
@@ -590,23 +596,45 @@ XLstatus xlSetGlobalTimeSync(unsigned newValue, unsigned *previousValue)
     return XL_SUCCESS;
 }
 
+/* The event's name, channel and time, then its content from the offsets of MEMORYMAP_CANLIN and MEMORYMAP_DAIO. */
 const char *xlGetEventString(const uint8_t *ev)
 {
     static char text[256];
     static const char *tags[] = { [XL_RECEIVE_MSG] = "RX_MSG", [XL_CHIP_STATE] = "CHIP_STATE", [XL_TIMER] = "TIMER",
-                                  [XL_TRANSMIT_MSG] = "TX_MSG", [XL_SYNC_PULSE] = "SYNC_PULSE" };
+                                  [XL_TRANSMIT_MSG] = "TX_MSG", [XL_SYNC_PULSE] = "SYNC_PULSE", [XL_LIN_MSG] = "LIN_MSG",
+                                  [XL_LIN_NOANS] = "LIN_NOANS", [XL_LIN_WAKEUP] = "LIN_WAKEUP", [XL_LIN_SLEEP] = "LIN_SLEEP",
+                                  [XL_RECEIVE_DAIO_DATA] = "DAIO_DATA", [XL_RECEIVE_DAIO_PIGGY] = "DAIO_PIGGY" };
     uint8_t tag = ev[0];
     const char *name = tag < sizeof tags / sizeof tags[0] && tags[tag] ? tags[tag] : "EVENT";
-    int n = snprintf(text, sizeof text, "%s tag=0x%02X c=%u, t=%llu", name, tag, ev[1], (unsigned long long)get64(ev + 8));
+    int n = 0;
+#define ADD(...) (n += snprintf(text + n, sizeof text - (size_t)n, __VA_ARGS__))
+    ADD("%s tag=0x%02X c=%u, t=%llu", name, tag, ev[1], (unsigned long long)get64(ev + 8));
     if (tag == XL_RECEIVE_MSG || tag == XL_TRANSMIT_MSG) {
         unsigned dlc = get16(ev + 22);
-        n += snprintf(text + n, sizeof text - (size_t)n, ", id=%X l=%u, ", get32(ev + 16), dlc);
+        ADD(", id=%X l=%u, ", get32(ev + 16), dlc);
         for (unsigned i = 0; i < dlc && i < 8; i++)
-            n += snprintf(text + n, sizeof text - (size_t)n, "%02X", ev[32 + i]);
-        snprintf(text + n, sizeof text - (size_t)n, " flags=0x%X", get16(ev + 20));
+            ADD("%02X", ev[32 + i]);
+        ADD(" flags=0x%X", get16(ev + 20));
     } else if (tag == XL_CHIP_STATE) {
-        snprintf(text + n, sizeof text - (size_t)n, ", busStatus=0x%02X, txErr=%u, rxErr=%u", ev[16], ev[17], ev[18]);
+        ADD(", busStatus=0x%02X, txErr=%u, rxErr=%u", ev[16], ev[17], ev[18]);
+    } else if (tag == XL_LIN_MSG) {
+        ADD(", id=%02X l=%u, ", ev[16], ev[17]);
+        for (unsigned i = 0; i < ev[17] && i < 8; i++)
+            ADD("%02X", ev[20 + i]);
+        ADD(" crc=%02X", ev[28]);
+    } else if (tag == XL_LIN_NOANS) {
+        ADD(", id=%02X", ev[16]);
+    } else if (tag == XL_LIN_WAKEUP || tag == XL_LIN_SLEEP) {
+        ADD(", flag=0x%02X", ev[16]);
+    } else if (tag == XL_RECEIVE_DAIO_DATA) {
+        ADD(", digital mask=0x%02X value=0x%02X, analog mask=0x%02X values=%u %u %u %u", ev[22], ev[23], ev[24],
+            get16(ev + 26), get16(ev + 28), get16(ev + 30), get16(ev + 32));
+    } else if (tag == XL_RECEIVE_DAIO_PIGGY && get32(ev + 16) == XL_DAIO_EVT_ID_DIGITAL) {
+        ADD(", digital=0x%X", get32(ev + 24));
+    } else if (tag == XL_RECEIVE_DAIO_PIGGY) {
+        ADD(", analog=%u %u %u %u", get32(ev + 24), get32(ev + 28), get32(ev + 32), get32(ev + 36));
     }
+#undef ADD
     return text;
 }
 
@@ -1380,7 +1408,7 @@ XLstatus xlA429SetChannelParams(int portHandle, XLaccess accessMask, const uint8
         c->a429AutoBaudrate = direction == A429_RX ? get32(params + 24) : 0)
 }
 
-/* Each message: userHandle 0, label 16, data 20; it reaches the active RX channels of the bus. */
+/* Each message: userHandle 0, label 16, parity 17 (0: the channel's), data 20; it reaches the active RX channels of the bus. */
 XLstatus xlA429Transmit(int portHandle, XLaccess accessMask, unsigned msgCnt, unsigned *msgCntSent, const uint8_t *messages)
 {
     port_t *p = get_port(portHandle);
@@ -1397,6 +1425,7 @@ XLstatus xlA429Transmit(int portHandle, XLaccess accessMask, unsigned msgCnt, un
         const uint8_t *msg = messages + m * A429_MESSAGE_SIZE;
         uint8_t label = msg[16];
         uint32_t data = get32(msg + 20);
+        unsigned parity = msg[17] ? msg[17] : tx->a429Parity;
         for (int i = 0; i < MAX_PORTS; i++) {
             port_t *q = &ports[i];
             for (int r = 0; r < CHANNEL_COUNT; r++) {
@@ -1405,7 +1434,7 @@ XLstatus xlA429Transmit(int portHandle, XLaccess accessMask, unsigned msgCnt, un
                 uint8_t ev[A429_EVENT_SIZE] = { 0 };
                 put32(ev + 32, frameLength);
                 put32(ev + 36, tx->a429Bitrate);
-                if (channels[r].a429Parity == tx->a429Parity) {
+                if (channels[r].a429Parity == parity) {
                     ev[40] = label;
                     put32(ev + 44, data);
                     push_a429_event(q, ev, XL_A429_EV_TAG_RX_OK, r, 0);
@@ -1445,8 +1474,6 @@ XLstatus xlA429Receive(int portHandle, uint8_t *event)
 #define XL_DAIO_DATA_PWM 0x0010
 #define XL_DAIO_PORT_TYPE_MASK_DIGITAL 1
 #define XL_DAIO_PORT_TYPE_MASK_ANALOG 2
-#define XL_DAIO_EVT_ID_DIGITAL 1
-#define XL_DAIO_EVT_ID_ANALOG 2
 
 /* An XL_RECEIVE_DAIO_DATA event (MEMORYMAP_DAIO, packed) with the lines and the last values driven. */
 static void daio_measurement(port_t *p, int channel)
@@ -1509,6 +1536,7 @@ XLstatus xlDAIOSetMeasurementFrequency(int portHandle, XLaccess accessMask, unsi
         return XL_ERR_INVALID_PORT;
     p->measurementInterval = (uint64_t)measurementInterval * 1000000u;
     p->nextMeasurement = now_ns() + p->measurementInterval;
+    update_signal(p);
     return XL_SUCCESS;
 }
 

@@ -18,9 +18,9 @@ namespace vxlapi_NET.Tests
             return (tx, rx);
         }
 
-        private static void Send(XLDriver d, int tx, byte label, uint data)
+        private static void Send(XLDriver d, int tx, byte label, uint data, XLDefine.XL_A429_PARAMS_Parity parity = XLDefine.XL_A429_PARAMS_Parity.XL_A429_MSG_PARITY_DEFAULT)
         {
-            XLClass.XL_A429_MSG_TX msg = new XLClass.XL_A429_MSG_TX { flags = (uint)XLDefine.XL_A429_TX_MSG_Flags.XL_A429_MSG_FLAG_ON_REQUEST, label = label, data = data };
+            XLClass.XL_A429_MSG_TX msg = new XLClass.XL_A429_MSG_TX { flags = (uint)XLDefine.XL_A429_TX_MSG_Flags.XL_A429_MSG_FLAG_ON_REQUEST, label = label, parity = (byte)parity, data = data };
             uint sent = 0;
             Assert.Equal(XLDefine.XL_Status.XL_SUCCESS, d.XL_A429Transmit(tx, A429Tx, 1, ref sent, ref msg));
             Assert.Equal(1u, sent);
@@ -70,6 +70,9 @@ namespace vxlapi_NET.Tests
                 Assert.Equal(XLDefine.XL_A429_EventTags.XL_A429_EV_TAG_RX_ERR, ev.tag);
                 Assert.Equal(((byte)XLDefine.XL_A429_RX_EVENT_ErrorReason.XL_A429_EV_RX_ERROR_PARITY, (byte)0x83, 0x12345u), (ev.a429RxErrMsg.errorReason, ev.a429RxErrMsg.label, ev.a429RxErrMsg.data));
                 Assert.Equal(XLDefine.XL_Status.XL_ERR_QUEUE_IS_EMPTY, d.XL_A429Receive(rx, ref ev));
+
+                Send(d, tx, 0x83, 0x12345, XLDefine.XL_A429_PARAMS_Parity.XL_A429_MSG_PARITY_EVEN);
+                Assert.Equal(XLDefine.XL_A429_EventTags.XL_A429_EV_TAG_RX_OK, Next(d, rx).tag);
             }
         }
     }

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using System.Threading;
 using Xunit;
 
 namespace vxlapi_NET.Tests
@@ -92,8 +91,10 @@ namespace vxlapi_NET.Tests
             {
                 XLDriver d = s.Driver;
                 int port = s.Open(Can1, XLDefine.XL_BusTypes.XL_BUS_TYPE_CAN);
+                int handle = 0;
+                Assert.Equal(XLDefine.XL_Status.XL_SUCCESS, d.XL_SetNotification(port, ref handle, 1));
                 Assert.Equal(XLDefine.XL_Status.XL_SUCCESS, d.XL_SetTimerRate(port, 1000000));
-                Thread.Sleep(5);
+                Assert.Equal(XLDefine.WaitResults.WAIT_OBJECT_0, d.XL_WaitForSingleObject(handle, 500));
                 XLClass.xl_event ev = new XLClass.xl_event();
                 Assert.Equal(XLDefine.XL_Status.XL_SUCCESS, d.XL_Receive(port, ref ev));
                 Assert.Equal(XLDefine.XL_EventTags.XL_TIMER, ev.tag);

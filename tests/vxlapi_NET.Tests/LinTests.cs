@@ -47,6 +47,7 @@ namespace vxlapi_NET.Tests
                 // 0x92 + 1 + 2 + 3 + 4 = 0x9C without carry; inverted: 0x63.
                 Assert.Equal(0x63, msg.crc);
                 Assert.Equal(XLDefine.XL_MessageFlags.XL_LIN_MSGFLAG_TX, msg.flags);
+                Assert.Contains("id=12 l=4, 01020304", s.Driver.XL_GetEventString(ev));
             }
         }
 
