@@ -69,8 +69,8 @@ namespace vxlapi_NET
             WAIT_OBJECT_0    = 0,  // The state of the specified object is signaled. 
             WAIT_ABANDONED   = 128,// The specified object is a mutex object that was not released by the thread that owned the mutex object before the owning thread terminated. Ownership of the mutex object is granted to the calling thread and the mutex is set to nonsignaled.
             WAIT_TIMEOUT     = 258,// The time-out interval elapsed, and the object's state is nonsignaled.
-            INFINITE         = 65535,
-            WAIT_FAILED      = 0x0FFFFFFF,
+            INFINITE         = -1,
+            WAIT_FAILED      = -1,
         }
         #endregion
 

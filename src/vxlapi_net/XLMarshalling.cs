@@ -85,7 +85,7 @@ namespace vxlapi_NET
 
                 case XLDefine.XL_A429_EventTags.XL_A429_EV_TAG_TX_ERR:
                     tempXLevent.a429TxErrMsg.frameLength = Extract_UINT(byteArray, 32);
-                    tempXLevent.a429TxErrMsg.bitrate = Extract_BYTE(byteArray, 36);
+                    tempXLevent.a429TxErrMsg.bitrate = Extract_UINT(byteArray, 36);
                     tempXLevent.a429TxErrMsg.errorPosition = Extract_BYTE(byteArray, 40);
                     tempXLevent.a429TxErrMsg.errorReason = Extract_BYTE(byteArray, 41);
                     tempXLevent.a429TxErrMsg.label = Extract_BYTE(byteArray, 42);

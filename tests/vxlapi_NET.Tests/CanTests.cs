@@ -62,6 +62,7 @@ namespace vxlapi_NET.Tests
                 int handle = -1;
                 s.Driver.XL_SetNotification(rx, ref handle, 1);
                 Assert.Equal(XLDefine.WaitResults.WAIT_TIMEOUT, s.Driver.XL_WaitForSingleObject(handle, 10));
+                Assert.Equal(XLDefine.WaitResults.WAIT_FAILED, s.Driver.XL_WaitForSingleObject(int.MaxValue, 10));
                 List<XLClass.xl_event> received = new List<XLClass.xl_event>();
                 Assert.Equal(XLDefine.XL_Status.XL_ERR_QUEUE_IS_EMPTY, s.Driver.XL_Receive(rx, 10, ref received));
                 Assert.Empty(received);
