@@ -12,9 +12,7 @@ namespace vxlapi_NET
 
         private bool checkFile(string filename)
         {
-            bool success = false;
-            success = System.IO.File.Exists(filename);
-            return success;
+            return System.IO.File.Exists(filename);
         }
 
         private string searchFilefolder(string filename)
@@ -66,7 +64,7 @@ namespace vxlapi_NET
         private C_XLapiLoader xlAPILoader = new C_XLapiLoader();
         private XLClass.xl_driver_config driverConf = new XLClass.xl_driver_config();
         private UInt32 messageCount = 1;
-        private Byte[] array = new Byte[48];      // contains 1 event of 48 bytes size
+        private Byte[] array = new Byte[XLDefine.XL_EVENT_SIZE];      // contains 1 event of 48 bytes size
         private Int32 portHandle = -1;
 
         private ulong accessMask;

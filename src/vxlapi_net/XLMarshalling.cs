@@ -8,7 +8,7 @@ namespace vxlapi_NET
         #region A429
         internal static byte[] Write_A429TxMessage(XLClass.XL_A429_MSG_TX txMessage)
         {
-            byte[] xlA429TxMessage = new byte[24];
+            byte[] xlA429TxMessage = new byte[XLDefine.XL_A429_MESSAGE_SIZE];
 
             Insert(xlA429TxMessage, 0, txMessage.userHandle);
             Insert(xlA429TxMessage, 2, txMessage.res1);
@@ -25,20 +25,20 @@ namespace vxlapi_NET
 
         internal static byte[] Write_A429Params(XLClass.XL_A429_PARAMS xlParams)
         {
-            byte[] xlA429Params = new byte[28];
+            byte[] xlA429Params = new byte[XLDefine.XL_A429_PARAMS_SIZE];
 
             Insert(xlA429Params, 0, xlParams.channelDirection);
             Insert(xlA429Params, 2, xlParams.res1);
 
             switch (xlParams.channelDirection)
             {
-                case 1: // transmit channel
+                case XLDefine.XL_A429_MSG_CHANNEL_DIR_TX: // transmit channel
                     Insert(xlA429Params, 4, xlParams.bitrate);
                     Insert(xlA429Params, 8, xlParams.parity);
                     Insert(xlA429Params, 12, xlParams.minGap);
                     break;
 
-                case 2: // receive channel
+                case XLDefine.XL_A429_MSG_CHANNEL_DIR_RX: // receive channel
                     Insert(xlA429Params, 4, xlParams.bitrate);
                     Insert(xlA429Params, 8, xlParams.minBitrate);
                     Insert(xlA429Params, 12, xlParams.maxBitrate);
@@ -48,7 +48,7 @@ namespace vxlapi_NET
                     break;
 
                 default:
-                    for (int i = 0; i < 28; i++)
+                    for (int i = 0; i < XLDefine.XL_A429_PARAMS_SIZE; i++)
                     {
                         xlA429Params[i] = xlParams.raw[i];
                     }
@@ -315,7 +315,7 @@ namespace vxlapi_NET
 
         internal static byte[] Write_ClusterConfig(XLClass.xl_fr_cluster_configuration clusterConfig)
         {
-            byte[] xlFrClusterConf = new byte[316];
+            byte[] xlFrClusterConf = new byte[XLDefine.XL_FR_CLUSTER_CONF_SIZE];
             Insert(xlFrClusterConf, ((int)MEMORYMAP_FR.XL_FR_CLUSTER_CONF_BUSGUARDIANENABLE), clusterConfig.busGuardianEnable);
             Insert(xlFrClusterConf, ((int)MEMORYMAP_FR.XL_FR_CLUSTER_CONF_BAUDRATE), clusterConfig.baudrate);
             Insert(xlFrClusterConf, ((int)MEMORYMAP_FR.XL_FR_CLUSTER_CONF_BUSGUARDIANTICK), clusterConfig.busGuardianTick);
@@ -486,7 +486,7 @@ namespace vxlapi_NET
 
         internal static byte[] Write_FR_TX_eventBuffer(XLClass.xl_fr_event eventBuffer)
         {
-            byte[] eventByteArray = new byte[512];
+            byte[] eventByteArray = new byte[XLDefine.XL_FR_MAX_EVENT_SIZE];
             Insert(eventByteArray, ((Int32)MEMORYMAP_FR.XL_FR_EVENT_SIZE), (uint)eventBuffer.size);
             Insert(eventByteArray, ((Int32)MEMORYMAP_FR.XL_FR_EVENT_TAG), (UInt16)eventBuffer.tag);
             Insert(eventByteArray, ((Int32)MEMORYMAP_FR.XL_FR_EVENT_CHANNELINDEX), eventBuffer.channelIndex);
@@ -510,7 +510,7 @@ namespace vxlapi_NET
                         Insert(eventByteArray, 41, eventBuffer.tagData.frTxFrame.incrementOffset);
                         Insert(eventByteArray, 42, eventBuffer.tagData.frTxFrame.reserved0);
                         Insert(eventByteArray, 43, eventBuffer.tagData.frTxFrame.reserved1);
-                        for (int count = 0; count < 254; count++)
+                        for (int count = 0; count < XLDefine.XL_FR_MAX_DATA_LENGTH; count++)
                         {
                             Insert(eventByteArray, count + 44, eventBuffer.tagData.frTxFrame.data[count]);
                         }
@@ -561,7 +561,7 @@ namespace vxlapi_NET
                     tempXLFRevent.tagData.frRxFrame.slotID = Extract_USHORT(byteArray, 36);
                     tempXLFRevent.tagData.frRxFrame.cycleCount = Extract_BYTE(byteArray, 38);
                     tempXLFRevent.tagData.frRxFrame.payloadLength = Extract_BYTE(byteArray, 39);
-                    for (int count = 0; count < 254; count++)
+                    for (int count = 0; count < XLDefine.XL_FR_MAX_DATA_LENGTH; count++)
                     {
                         tempXLFRevent.tagData.frRxFrame.data[count] = Extract_BYTE(byteArray, count + 40);
                     }
@@ -573,7 +573,7 @@ namespace vxlapi_NET
                     tempXLFRevent.tagData.frTxAckFrame.slotID = Extract_USHORT(byteArray, 36);
                     tempXLFRevent.tagData.frTxAckFrame.cycleCount = Extract_BYTE(byteArray, 38);
                     tempXLFRevent.tagData.frTxAckFrame.payloadLength = Extract_BYTE(byteArray, 39);
-                    for (int count = 0; count < 254; count++)
+                    for (int count = 0; count < XLDefine.XL_FR_MAX_DATA_LENGTH; count++)
                     {
                         tempXLFRevent.tagData.frTxAckFrame.data[count] = Extract_BYTE(byteArray, count + 40);
                     }
@@ -585,7 +585,7 @@ namespace vxlapi_NET
                     tempXLFRevent.tagData.frInvalidFrame.slotID = Extract_USHORT(byteArray, 36);
                     tempXLFRevent.tagData.frInvalidFrame.cycleCount = Extract_BYTE(byteArray, 38);
                     tempXLFRevent.tagData.frInvalidFrame.payloadLength = Extract_BYTE(byteArray, 39);
-                    for (int count = 0; count < 254; count++)
+                    for (int count = 0; count < XLDefine.XL_FR_MAX_DATA_LENGTH; count++)
                     {
                         tempXLFRevent.tagData.frInvalidFrame.data[count] = Extract_BYTE(byteArray, count + 40);
                     }
@@ -692,7 +692,7 @@ namespace vxlapi_NET
                     tempXLFRevent.tagData.frSpyFrame.cycleCount = Extract_BYTE(byteArray, 45);
                     tempXLFRevent.tagData.frSpyFrame.reserved = Extract_USHORT(byteArray, 46);
                     tempXLFRevent.tagData.frSpyFrame.frameCRC = Extract_UINT(byteArray, 48);
-                    for (int count = 0; count < 254; count++)
+                    for (int count = 0; count < XLDefine.XL_FR_MAX_DATA_LENGTH; count++)
                     {
                         tempXLFRevent.tagData.frSpyFrame.data[count] = Extract_BYTE(byteArray, 52 + count);
                     }
@@ -766,7 +766,7 @@ namespace vxlapi_NET
 
         internal static byte[] Write_CanFDTConfig(XLClass.XLcanFdConf xlCanFDConfig)
         {
-            byte[] xlCanFDConf = new byte[40];
+            byte[] xlCanFDConf = new byte[XLDefine.XL_CANFD_CONFIG_SIZE];
             Insert(xlCanFDConf, ((int)MEMORYMAP_CANFD.XL_CANFD_CONFIG_ARBITRATIONBITRATE), xlCanFDConfig.arbitrationBitRate);
             Insert(xlCanFDConf, ((int)MEMORYMAP_CANFD.XL_CANFD_CONFIG_SJWABR), xlCanFDConfig.sjwAbr);
             Insert(xlCanFDConf, ((int)MEMORYMAP_CANFD.XL_CANFD_CONFIG_TSEG1ABR), xlCanFDConfig.tseg1Abr);
@@ -781,7 +781,7 @@ namespace vxlapi_NET
 
         internal static byte[] Write_CanFDTransmit(XLClass.XLcanTxEvent xlCanFDEvent)
         {
-            byte[] eventByteArray = new byte[88];            
+            byte[] eventByteArray = new byte[XLDefine.XL_CANFD_TX_EVENT_SIZE];            
             Insert(eventByteArray, ((Int32)MEMORYMAP_CANFD.XL_CANFD_TX_TAG), (UInt16)xlCanFDEvent.tag);
             Insert(eventByteArray, ((Int32)MEMORYMAP_CANFD.XL_CANFD_TX_CHANNELINDEX), xlCanFDEvent.channelIndex);
             Insert(eventByteArray, ((Int32)MEMORYMAP_CANFD.XL_CANFD_TX_TAGDATA_MSG_CANID), xlCanFDEvent.tagData.canId);
@@ -803,14 +803,14 @@ namespace vxlapi_NET
 
         internal static byte[] Write_CanFDTransmit(XLClass.xl_canfd_event_collection xlCanFDEventCollection)
         {
-            byte[] eventByteArray = new byte[88 * xlCanFDEventCollection.messageCount];
+            byte[] eventByteArray = new byte[XLDefine.XL_CANFD_TX_EVENT_SIZE * xlCanFDEventCollection.messageCount];
             for (int x = 0; x < xlCanFDEventCollection.messageCount; x++)
             {
-                Insert(eventByteArray, ((Int32)x * 88) + ((Int32)MEMORYMAP_CANFD.XL_CANFD_TX_TAG), (UInt16)xlCanFDEventCollection.xlCANFDEvent[x].tag);
-                Insert(eventByteArray, ((Int32)x * 88) + ((Int32)MEMORYMAP_CANFD.XL_CANFD_TX_CHANNELINDEX), xlCanFDEventCollection.xlCANFDEvent[x].channelIndex);
-                Insert(eventByteArray, ((Int32)x * 88) + ((Int32)MEMORYMAP_CANFD.XL_CANFD_TX_TAGDATA_MSG_CANID), xlCanFDEventCollection.xlCANFDEvent[x].tagData.canId);
-                Insert(eventByteArray, ((Int32)x * 88) + ((Int32)MEMORYMAP_CANFD.XL_CANFD_TX_TAGDATA_MSG_MSGFLAGS), (UInt32)xlCanFDEventCollection.xlCANFDEvent[x].tagData.msgFlags);
-                Insert(eventByteArray, ((Int32)x * 88) + ((Int32)MEMORYMAP_CANFD.XL_CANFD_TX_TAGDATA_MSG_DLC), (byte)(xlCanFDEventCollection.xlCANFDEvent[x].tagData.dlc));
+                Insert(eventByteArray, (x * XLDefine.XL_CANFD_TX_EVENT_SIZE) + ((Int32)MEMORYMAP_CANFD.XL_CANFD_TX_TAG), (UInt16)xlCanFDEventCollection.xlCANFDEvent[x].tag);
+                Insert(eventByteArray, (x * XLDefine.XL_CANFD_TX_EVENT_SIZE) + ((Int32)MEMORYMAP_CANFD.XL_CANFD_TX_CHANNELINDEX), xlCanFDEventCollection.xlCANFDEvent[x].channelIndex);
+                Insert(eventByteArray, (x * XLDefine.XL_CANFD_TX_EVENT_SIZE) + ((Int32)MEMORYMAP_CANFD.XL_CANFD_TX_TAGDATA_MSG_CANID), xlCanFDEventCollection.xlCANFDEvent[x].tagData.canId);
+                Insert(eventByteArray, (x * XLDefine.XL_CANFD_TX_EVENT_SIZE) + ((Int32)MEMORYMAP_CANFD.XL_CANFD_TX_TAGDATA_MSG_MSGFLAGS), (UInt32)xlCanFDEventCollection.xlCANFDEvent[x].tagData.msgFlags);
+                Insert(eventByteArray, (x * XLDefine.XL_CANFD_TX_EVENT_SIZE) + ((Int32)MEMORYMAP_CANFD.XL_CANFD_TX_TAGDATA_MSG_DLC), (byte)(xlCanFDEventCollection.xlCANFDEvent[x].tagData.dlc));
 
                 // check length of data
                 int dataByteLength = GetDataByteLength((byte)xlCanFDEventCollection.xlCANFDEvent[x].tagData.dlc);
@@ -819,7 +819,7 @@ namespace vxlapi_NET
                 // Add the data
                 for (int i = 0; i < dataByteLength; i++)
                 {
-                    Insert(eventByteArray, ((Int32)x * 88) + ((Int32)MEMORYMAP_CANFD.XL_CANFD_TX_TAGDATA_MSG_DATA) + i, xlCanFDEventCollection.xlCANFDEvent[x].tagData.data[i]);
+                    Insert(eventByteArray, (x * XLDefine.XL_CANFD_TX_EVENT_SIZE) + ((Int32)MEMORYMAP_CANFD.XL_CANFD_TX_TAGDATA_MSG_DATA) + i, xlCanFDEventCollection.xlCANFDEvent[x].tagData.data[i]);
                 }
             }
             return eventByteArray;
@@ -1192,13 +1192,13 @@ namespace vxlapi_NET
                 if (driverConfig.channel[i].busParams.busType == XLDefine.XL_BusTypes.XL_BUS_TYPE_A429)
                 {
                     driverConfig.channel[i].busParams.dataA429.channelDirection = Extract_USHORT(byteArray, ((Int32)MEMORYMAP_GENERAL.BUSPARAMS_CHANNELDIRECTION + i * (int)MEMORYMAP_GENERAL.CHNCONF_CHANNEL_JMP));
-                    if (driverConfig.channel[i].busParams.dataA429.channelDirection == 1)
+                    if (driverConfig.channel[i].busParams.dataA429.channelDirection == XLDefine.XL_A429_MSG_CHANNEL_DIR_TX)
                     {
                         driverConfig.channel[i].busParams.dataA429.a429Tx.bitrate = Extract_INT(byteArray, ((Int32)MEMORYMAP_GENERAL.BUSPARAMS_A429BITRATE + i * (int)MEMORYMAP_GENERAL.CHNCONF_CHANNEL_JMP));
                         driverConfig.channel[i].busParams.dataA429.a429Tx.parity = Extract_INT(byteArray, ((Int32)MEMORYMAP_GENERAL.BUSPARAMS_TXPARITY + i * (int)MEMORYMAP_GENERAL.CHNCONF_CHANNEL_JMP));
                         driverConfig.channel[i].busParams.dataA429.a429Tx.minGap = Extract_INT(byteArray, ((Int32)MEMORYMAP_GENERAL.BUSPARAMS_TXMINGAP + i * (int)MEMORYMAP_GENERAL.CHNCONF_CHANNEL_JMP));
                     }
-                    if (driverConfig.channel[i].busParams.dataA429.channelDirection == 2)
+                    if (driverConfig.channel[i].busParams.dataA429.channelDirection == XLDefine.XL_A429_MSG_CHANNEL_DIR_RX)
                     {
                         driverConfig.channel[i].busParams.dataA429.a429Rx.bitrate = Extract_INT(byteArray, ((Int32)MEMORYMAP_GENERAL.BUSPARAMS_A429BITRATE + i * (int)MEMORYMAP_GENERAL.CHNCONF_CHANNEL_JMP));
                         driverConfig.channel[i].busParams.dataA429.a429Rx.minBitrate = Extract_INT(byteArray, ((Int32)MEMORYMAP_GENERAL.BUSPARAMS_MINBITRATE + i * (int)MEMORYMAP_GENERAL.CHNCONF_CHANNEL_JMP));
@@ -1232,11 +1232,11 @@ namespace vxlapi_NET
 
             for (int x = 0; x < xlEventCollection.messageCount; x++)
             {
-                Insert(eventByteArray, (48 * x) + ((Int32)MEMORYMAP_CANLIN.XL_EVENT_TAG), (uint)(byte)xlEventCollection.xlEvent[x].tag);
+                Insert(eventByteArray, (48 * x) + ((Int32)MEMORYMAP_CANLIN.XL_EVENT_TAG), (uint)xlEventCollection.xlEvent[x].tag);
                 Insert(eventByteArray, (48 * x) + ((Int32)MEMORYMAP_CANLIN.XL_EVENT_CHANINDEX), (byte)xlEventCollection.xlEvent[x].chanIndex);
                 Insert(eventByteArray, (48 * x) + ((Int32)MEMORYMAP_CANLIN.XL_EVENT_TRANSID), xlEventCollection.xlEvent[x].transId);
                 Insert(eventByteArray, (48 * x) + ((Int32)MEMORYMAP_CANLIN.XL_EVENT_PORTHANDLE), xlEventCollection.xlEvent[x].portHandle);
-                Insert(eventByteArray, (48 * x) + ((Int32)MEMORYMAP_CANLIN.XL_EVENT_FLAGS), (byte)(UInt16)xlEventCollection.xlEvent[x].flags);
+                Insert(eventByteArray, (48 * x) + ((Int32)MEMORYMAP_CANLIN.XL_EVENT_FLAGS), (byte)xlEventCollection.xlEvent[x].flags);
                 Insert(eventByteArray, (48 * x) + ((Int32)MEMORYMAP_CANLIN.XL_EVENT_RESERVED), xlEventCollection.xlEvent[x].reserved);
                 Insert(eventByteArray, (48 * x) + ((Int32)MEMORYMAP_CANLIN.XL_EVENT_TIMESTAMP), xlEventCollection.xlEvent[x].timeStamp);
 
@@ -1261,13 +1261,13 @@ namespace vxlapi_NET
         /// <returns>a byte array containing xlEvent elements</returns>
         internal static byte[] Write_CanTransmit(XLClass.xl_event xlEvent)
         {
-            byte[] eventByteArray = new byte[48];
+            byte[] eventByteArray = new byte[XLDefine.XL_EVENT_SIZE];
 
-            Insert(eventByteArray, ((Int32)MEMORYMAP_CANLIN.XL_EVENT_TAG), (uint)(byte)xlEvent.tag);
+            Insert(eventByteArray, ((Int32)MEMORYMAP_CANLIN.XL_EVENT_TAG), (uint)xlEvent.tag);
             Insert(eventByteArray, ((Int32)MEMORYMAP_CANLIN.XL_EVENT_CHANINDEX), (byte)xlEvent.chanIndex);
             Insert(eventByteArray, ((Int32)MEMORYMAP_CANLIN.XL_EVENT_TRANSID), xlEvent.transId);
             Insert(eventByteArray, ((Int32)MEMORYMAP_CANLIN.XL_EVENT_PORTHANDLE), xlEvent.portHandle);
-            Insert(eventByteArray, ((Int32)MEMORYMAP_CANLIN.XL_EVENT_FLAGS), (byte)(UInt16)xlEvent.flags);
+            Insert(eventByteArray, ((Int32)MEMORYMAP_CANLIN.XL_EVENT_FLAGS), (byte)xlEvent.flags);
             Insert(eventByteArray, ((Int32)MEMORYMAP_CANLIN.XL_EVENT_RESERVED), xlEvent.reserved);
             Insert(eventByteArray, ((Int32)MEMORYMAP_CANLIN.XL_EVENT_TIMESTAMP), xlEvent.timeStamp);
 
@@ -1507,7 +1507,7 @@ namespace vxlapi_NET
 
         internal static byte[] Write_EthernetConfig(XLClass.T_XL_ETH_CONFIG config)
         {
-            byte[] xlEthConfig = new byte[28];
+            byte[] xlEthConfig = new byte[XLDefine.XL_ETH_CONFIG_SIZE];
 
             Insert(xlEthConfig, ((int)MEMORYMAP_ETH.XL_ETH_CONFIG_SPEED), (uint)config.speed);
             Insert(xlEthConfig, ((int)MEMORYMAP_ETH.XL_ETH_CONFIG_DUPLEX), (uint)config.duplex);
@@ -1856,13 +1856,13 @@ namespace vxlapi_NET
         /// <returns>An event Byte Array</returns>
         internal static byte[] Write_xlEventString(XLClass.xl_event xlEvent)
         {
-            byte[] eventByteArray = new byte[48];
+            byte[] eventByteArray = new byte[XLDefine.XL_EVENT_SIZE];
 
-            Insert(eventByteArray, ((Int32)MEMORYMAP_CANLIN.XL_EVENT_TAG), (uint)(byte)xlEvent.tag);
+            Insert(eventByteArray, ((Int32)MEMORYMAP_CANLIN.XL_EVENT_TAG), (uint)xlEvent.tag);
             Insert(eventByteArray, ((Int32)MEMORYMAP_CANLIN.XL_EVENT_CHANINDEX), (byte)xlEvent.chanIndex);
             Insert(eventByteArray, ((Int32)MEMORYMAP_CANLIN.XL_EVENT_TRANSID), xlEvent.transId);
             Insert(eventByteArray, ((Int32)MEMORYMAP_CANLIN.XL_EVENT_PORTHANDLE), xlEvent.portHandle);
-            Insert(eventByteArray, ((Int32)MEMORYMAP_CANLIN.XL_EVENT_FLAGS), (byte)(UInt16)xlEvent.flags);
+            Insert(eventByteArray, ((Int32)MEMORYMAP_CANLIN.XL_EVENT_FLAGS), (byte)xlEvent.flags);
             Insert(eventByteArray, ((Int32)MEMORYMAP_CANLIN.XL_EVENT_RESERVED), xlEvent.reserved);
             Insert(eventByteArray, ((Int32)MEMORYMAP_CANLIN.XL_EVENT_TIMESTAMP), xlEvent.timeStamp);
 

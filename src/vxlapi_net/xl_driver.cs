@@ -31,7 +31,7 @@ namespace vxlapi_NET
 		/// <param name="rxEvent">xl A429 rx event</param>       
 		public XLDefine.XL_Status XL_A429Receive(Int32 portHandle, ref XLClass.XLa429RxEvent rxEvent)
 		{
-			Byte[] buffer = new Byte[52];
+			Byte[] buffer = new Byte[XLDefine.XL_A429_RX_EVENT_SIZE];
 			// Call XL A429 Receive
 			XLDefine.XL_Status res = xlAPILoader.interfaceMarshalling.internal_dll_xlA429Receive(portHandle, buffer);
 			rxEvent = XLMarshalling.Read_A429RxEvent(buffer);
@@ -76,9 +76,7 @@ namespace vxlapi_NET
 		/// <param name="CanFDConf">CanFd configuration structure</param>  
 		public XLDefine.XL_Status XL_CanFdSetConfiguration(Int32 portHandle, UInt64 accessMask, XLClass.XLcanFdConf CanFDConf)
 		{
-			Byte[] tempbuffer = new byte[40];
-
-			tempbuffer = XLMarshalling.Write_CanFDTConfig(CanFDConf);
+			Byte[] tempbuffer = XLMarshalling.Write_CanFDTConfig(CanFDConf);
 
 			// Set CANFD configuration
 			return xlAPILoader.interfaceMarshalling.internal_dll_xlCanFdSetConfiguration(portHandle, accessMask, tempbuffer);
@@ -92,11 +90,10 @@ namespace vxlapi_NET
 		/// <param name="canTxEvent">CAN FD Tx event</param>  
 		public XLDefine.XL_Status XL_CanTransmitEx(Int32 portHandle, UInt64 accessMask, ref UInt32 messageCounterSent, XLClass.XLcanTxEvent canTxEvent)
 		{
-			Byte[] tempbuffer = new byte[88];
-			tempbuffer = XLMarshalling.Write_CanFDTransmit(canTxEvent);
+			Byte[] tempbuffer = XLMarshalling.Write_CanFDTransmit(canTxEvent);
 
 			// Call xlCanTransmitEx.
-           return  xlAPILoader.interfaceMarshalling.internal_dll_xlCanTransmitEx(portHandle, accessMask, (UInt32)1, ref messageCounterSent, tempbuffer);
+           return  xlAPILoader.interfaceMarshalling.internal_dll_xlCanTransmitEx(portHandle, accessMask, 1, ref messageCounterSent, tempbuffer);
 		}
 
 		/// <summary>
@@ -108,8 +105,7 @@ namespace vxlapi_NET
 		/// <param name="canTxEventCollection">CAN FD Tx event collection</param>
 		public XLDefine.XL_Status XL_CanTransmitEx(Int32 portHandle, UInt64 accessMask, ref UInt32 messageCounterSent, XLClass.xl_canfd_event_collection canTxEventCollection)
 		{
-			Byte[] tempbuffer = new byte[88];
-			tempbuffer = XLMarshalling.Write_CanFDTransmit(canTxEventCollection);
+			Byte[] tempbuffer = XLMarshalling.Write_CanFDTransmit(canTxEventCollection);
 
 			// Call xlCanTransmitEx.
 			return xlAPILoader.interfaceMarshalling.internal_dll_xlCanTransmitEx(portHandle, accessMask, canTxEventCollection.messageCount, ref messageCounterSent, tempbuffer);
@@ -123,7 +119,7 @@ namespace vxlapi_NET
 
 		public XLDefine.XL_Status XL_CanReceive(Int32 portHandle, ref XLClass.XLcanRxEvent canRxEvent)
 		{
-			Byte[] tempbuffer = new byte[128];
+			Byte[] tempbuffer = new byte[XLDefine.XL_CAN_MAX_RX_EVENTSIZE];
 
 			XLDefine.XL_Status res = xlAPILoader.interfaceMarshalling.internal_dll_xlCanReceive(portHandle, tempbuffer);
 
@@ -139,9 +135,7 @@ namespace vxlapi_NET
 		/// <returns>String</returns>
 		public string XL_CanGetEventString(XLClass.XLcanRxEvent canRxEvent)
 		{
-			byte[] tempbuffer = new byte[canRxEvent.size];
-
-			tempbuffer = XLMarshalling.Write_EventString(canRxEvent);
+			byte[] tempbuffer = XLMarshalling.Write_EventString(canRxEvent);
 			
 			return Marshal.PtrToStringAnsi(xlAPILoader.interfaceMarshalling.internal_dll_xlCanGetEventString(tempbuffer));
 			
@@ -202,8 +196,7 @@ namespace vxlapi_NET
 		/// <param name="chipParams">The chip parameters</param>
 		public XLDefine.XL_Status XL_CanSetChannelParams(Int32 portHandle, UInt64 accessMask, XLClass.xl_chip_params chipParams)
 		{
-			Byte[] buffer = new byte[8];
-			buffer = XLMarshalling.Write_ChipParams(chipParams);
+			Byte[] buffer = XLMarshalling.Write_ChipParams(chipParams);
 
 			return xlAPILoader.interfaceMarshalling.internal_dll_xlCanSetChannelParams(portHandle, accessMask, buffer);
 		}
@@ -346,11 +339,8 @@ namespace vxlapi_NET
 		/// <param name="config">Configuration structure</param>
 		public XLDefine.XL_Status XL_EthSetConfig(Int32 portHandle, UInt64 accessMask, UInt16 userHandle, XLClass.T_XL_ETH_CONFIG config)
 		{
-			XLDefine.XL_Status res;
-
 			byte[] buffer = XLMarshalling.Write_EthernetConfig(config);
-			res= xlAPILoader.interfaceMarshalling.internal_dll_xlEthSetConfig(portHandle, accessMask, userHandle, buffer);
-			return res;
+			return xlAPILoader.interfaceMarshalling.internal_dll_xlEthSetConfig(portHandle, accessMask, userHandle, buffer);
 		}
 
 		/// <summary>
@@ -364,7 +354,7 @@ namespace vxlapi_NET
 		{
 			XLDefine.XL_Status res;
 
-			byte[] buffer = new byte[28];
+			byte[] buffer = new byte[XLDefine.XL_ETH_CONFIG_SIZE];
 			res = xlAPILoader.interfaceMarshalling.internal_dll_xlEthGetConfig(portHandle, accessMask, userHandle, buffer);
 			XLMarshalling.Read_EthernetConfig(ref config, buffer);
 			return res;
@@ -379,10 +369,8 @@ namespace vxlapi_NET
 		/// <param name="data">The ethernet data frame</param>
 		public XLDefine.XL_Status XL_EthTransmit(Int32 portHandle, UInt64 accessMask, UInt16 userHandle, XLClass.T_XL_ETH_DATAFRAME_TX data)
 		{
-			XLDefine.XL_Status res;
 			byte[] buffer = XLMarshalling.Write_EthernetData(data);
-			res = xlAPILoader.interfaceMarshalling.internal_dll_xlEthTransmit(portHandle, accessMask, userHandle, buffer);
-			return res;
+			return xlAPILoader.interfaceMarshalling.internal_dll_xlEthTransmit(portHandle, accessMask, userHandle, buffer);
 		}
 		
 		/// <summary>
@@ -408,8 +396,7 @@ namespace vxlapi_NET
 		/// <param name="mode">XL_ETH_BYPASS_OFF / XL_ETH_BYPASS_ON</param>
 		public XLDefine.XL_Status XL_EthSetBypass(Int32 portHandle, UInt64 accessMask, UInt16 userHandle, XLDefine.XLethernet_BypassMode mode)
 		{
-			XLDefine.XL_Status res = xlAPILoader.interfaceMarshalling.internal_dll_xlEthSetBypass(portHandle, accessMask, userHandle, (UInt32)mode);
-			return res;
+			return xlAPILoader.interfaceMarshalling.internal_dll_xlEthSetBypass(portHandle, accessMask, userHandle, (UInt32)mode);
 		}
 		#endregion
 
@@ -449,9 +436,9 @@ namespace vxlapi_NET
 		//////////////////////////////////////////////////////////////////////////
 		public XLDefine.XL_Status XL_FrGetChannelConfiguration(Int32 portHandle, UInt64 accessMask, ref XLClass.xl_fr_channel_config pxlFrChannelConfig)
 		{
-			byte[] data = new byte[348];
+			byte[] data = new byte[XLDefine.XL_FR_CHANNEL_CONF_SIZE];
 
-			XLDefine.XL_Status res = xlAPILoader.interfaceMarshalling.internal_dll_xlFrGetChannelConfiguration(portHandle, accessMask, (byte[])data);
+			XLDefine.XL_Status res = xlAPILoader.interfaceMarshalling.internal_dll_xlFrGetChannelConfiguration(portHandle, accessMask, data);
 
 			XLMarshalling.Read_FRChannelConfiguartion(portHandle, accessMask, ref pxlFrChannelConfig, data);		
 
@@ -503,7 +490,7 @@ namespace vxlapi_NET
 		public XLDefine.XL_Status XL_FrReceive(Int32 portHandle, ref XLClass.xl_fr_event eventBuffer)
 		{
 			XLDefine.XL_Status res = XLDefine.XL_Status.XL_ERROR;
-			byte[] data = new byte[512];
+			byte[] data = new byte[XLDefine.XL_FR_MAX_EVENT_SIZE];
 
 			res = xlAPILoader.interfaceMarshalling.internal_dll_xlFrReceive(portHandle, data);
 
@@ -613,19 +600,19 @@ namespace vxlapi_NET
 
 			if (xlEvent.tag == XLDefine.XL_FlexRay_EventTags.XL_FR_RX_FRAME)
 			{
-				if ((xlEvent.tagData.frRxFrame.flags & 0x0001) == 0x0001)
+				if ((xlEvent.tagData.frRxFrame.flags & (ushort)XLDefine.XL_FlexRay_FrameFlags.XL_FR_FRAMEFLAG_STARTUP) != 0)
 				{
 					tempstatus = AddText(tempstatus, "STARTUP FRAME");
 				}
-				if ((xlEvent.tagData.frRxFrame.flags & 0x0002) == 0x0002)
+				if ((xlEvent.tagData.frRxFrame.flags & (ushort)XLDefine.XL_FlexRay_FrameFlags.XL_FR_FRAMEFLAG_SYNC) != 0)
 				{
 					tempstatus = AddText(tempstatus, "SYNC FRAME");
 				}
-				if ((xlEvent.tagData.frRxFrame.flags & 0x8000) == 0x8000)
+				if ((xlEvent.tagData.frRxFrame.flags & (ushort)XLDefine.XL_FlexRay_FrameFlags.XL_FR_FRAMEFLAG_FRAME_TRANSMITTED) != 0)
 				{
 					tempstatus = AddText(tempstatus, "FRAME TRANSMITTED");
 				}
-				if ((xlEvent.tagData.frRxFrame.flags & 0x0004) == 0x0004)
+				if ((xlEvent.tagData.frRxFrame.flags & (ushort)XLDefine.XL_FlexRay_FrameFlags.XL_FR_FRAMEFLAG_NULLFRAME) != 0)
 				{
 					tempstatus = AddText(tempstatus, "NULLFRAME");
 					buf += "RX Frame\n";
@@ -654,19 +641,19 @@ namespace vxlapi_NET
 			}
 			else if (xlEvent.tag == XLDefine.XL_FlexRay_EventTags.XL_FR_TXACK_FRAME)
 			{
-				if ((xlEvent.tagData.frTxAckFrame.flags & 0x0001) == 0x0001)
+				if ((xlEvent.tagData.frTxAckFrame.flags & (ushort)XLDefine.XL_FlexRay_FrameFlags.XL_FR_FRAMEFLAG_STARTUP) != 0)
 				{
 					tempstatus = AddText(tempstatus, "STARTUP FRAME");
 				}
-				if ((xlEvent.tagData.frTxAckFrame.flags & 0x0002) == 0x0002)
+				if ((xlEvent.tagData.frTxAckFrame.flags & (ushort)XLDefine.XL_FlexRay_FrameFlags.XL_FR_FRAMEFLAG_SYNC) != 0)
 				{
 					tempstatus = AddText(tempstatus, "SYNC FRAME");
 				}
-				if ((xlEvent.tagData.frTxAckFrame.flags & 0x0004) == 0x0004)
+				if ((xlEvent.tagData.frTxAckFrame.flags & (ushort)XLDefine.XL_FlexRay_FrameFlags.XL_FR_FRAMEFLAG_NULLFRAME) != 0)
 				{
 					tempstatus = AddText(tempstatus, "NULLFRAME");
 				}
-				if ((xlEvent.tagData.frTxAckFrame.flags & 0x8000) == 0x8000)
+				if ((xlEvent.tagData.frTxAckFrame.flags & (ushort)XLDefine.XL_FlexRay_FrameFlags.XL_FR_FRAMEFLAG_FRAME_TRANSMITTED) != 0)
 				{
 					tempstatus = AddText(tempstatus, "FRAME TRANSMITTED");
 				}
@@ -706,7 +693,7 @@ namespace vxlapi_NET
 			else if (xlEvent.tag == XLDefine.XL_FlexRay_EventTags.XL_FR_STATUS)
 			{
 				buf += "STATUS Frame\n";
-				buf += "Type           : " + ((Enum)xlEvent.tagData.frStatus.statusType).ToString("X");
+				buf += "Type           : " + xlEvent.tagData.frStatus.statusType.ToString("X");
 			}
 			else if (xlEvent.tag == XLDefine.XL_FlexRay_EventTags.XL_FR_SPY_FRAME)
 			{
@@ -828,7 +815,7 @@ namespace vxlapi_NET
 		/// <remarks>This function receives the current hardware info. You can use this function to initially create the driver application channels before the first xlOpenPort call.</remarks>
 		public XLDefine.XL_Status XL_GetDriverConfig(ref XLClass.xl_driver_config driverConfig)
 		{
-			byte[] data = new byte[14576];
+			byte[] data = new byte[XLDefine.XL_DRIVER_CONFIG_SIZE];
 			XLDefine.XL_Status res = xlAPILoader.interfaceMarshalling.internal_dll_xlGetDriverConfig(data);
 
 			XLMarshalling.Read_DriverConfig(ref driverConfig, data);
@@ -843,7 +830,7 @@ namespace vxlapi_NET
 		/// <remarks>This function receives the current hardware info. You can use this function to initially create the driver application channels before the first xlOpenPort call.</remarks>
 		public XLDefine.XL_Status XL_GetRemoteDriverConfig(ref XLClass.xl_driver_config driverConfig)
 		{
-			byte[] data = new byte[14576];
+			byte[] data = new byte[XLDefine.XL_DRIVER_CONFIG_SIZE];
 			XLDefine.XL_Status res = xlAPILoader.interfaceMarshalling.internal_dll_xlGetRemoteDriverConfig(data);
 
 			XLMarshalling.Read_DriverConfig(ref driverConfig, data);
@@ -986,7 +973,7 @@ namespace vxlapi_NET
 		/// <returns>XL status</returns>
 		public XLDefine.XL_Status XL_Receive(Int32 portHandle, ref XLClass.xl_event xlEvent)
 		{
-            byte[] tempbuffer = new byte[48];
+            byte[] tempbuffer = new byte[XLDefine.XL_EVENT_SIZE];
 			uint count = 1;
 
 			// Call XL Receive
@@ -1021,7 +1008,7 @@ namespace vxlapi_NET
 						return status;
 				}
 
-				if ((short)status == (short)XLDefine.XL_Status.XL_SUCCESS)
+				if (status == XLDefine.XL_Status.XL_SUCCESS)
 				{
 					xlEvents.Add(xlEvent);
 				}
@@ -1058,9 +1045,7 @@ namespace vxlapi_NET
 		/// <returns>An event as a string</returns>
 		public string XL_GetEventString(XLClass.xl_event xlEvent)
 		{
-			byte[] tempbuffer = new byte[48];
-
-			tempbuffer = XLMarshalling.Write_xlEventString(xlEvent);
+			byte[] tempbuffer = XLMarshalling.Write_xlEventString(xlEvent);
 
 			return Marshal.PtrToStringAnsi(xlAPILoader.interfaceMarshalling.internal_dll_xlGetEventString(tempbuffer));
 		}
@@ -1358,8 +1343,7 @@ namespace vxlapi_NET
 		/// </remarks>
 		public XLDefine.XL_Status XL_IoSetTriggerMode(Int32 portHandle, UInt64 accessMask, XLClass.xl_daio_trigger_mode pxlDaioTriggerMode)
 		{
-			byte[] data = new byte[12];
-			data = XLMarshalling.Write_IoTriggerMode(pxlDaioTriggerMode);
+			byte[] data = XLMarshalling.Write_IoTriggerMode(pxlDaioTriggerMode);
 
 			return xlAPILoader.interfaceMarshalling.internal_dll_xlIoSetTriggerMode(portHandle, accessMask, data);
 		}
@@ -1373,8 +1357,7 @@ namespace vxlapi_NET
 		/// <returns>XL Status</returns>
 		public XLDefine.XL_Status XL_IoSetDigitalOutput(Int32 portHandle, UInt64 accessMask, XLClass.xl_daio_digital_params pxlDaioDigitalParams)
 		{
-			byte[] data = new byte[8];
-			data = XLMarshalling.Write_IoSetDigitalOutput(pxlDaioDigitalParams);
+			byte[] data = XLMarshalling.Write_IoSetDigitalOutput(pxlDaioDigitalParams);
 
 			return xlAPILoader.interfaceMarshalling.internal_dll_xlIoSetDigitalOutput(portHandle, accessMask, data);
 		}
