@@ -1539,12 +1539,12 @@ namespace vxlapi_NET
             Insert(xlEthDataFrame, ((int)MEMORYMAP_ETH.XL_ETH_DATAFRAME_TX_FLAGS), (UInt32)data.flags);
             Insert(xlEthDataFrame, ((int)MEMORYMAP_ETH.XL_ETH_DATAFRAME_TX_DATALEN), data.dataLen);
 
-            for (int i = 0; i < 6; i++)
+            for (int i = 0; i < XLDefine.XL_ETH_MACADDR_OCTETS; i++)
             {
                 Insert(xlEthDataFrame, ((int)MEMORYMAP_ETH.XL_ETH_DATAFRAME_TX_DESTMAC) + i, data.destMAC[i]);
             }
 
-            for (int i = 0; i < 6; i++)
+            for (int i = 0; i < XLDefine.XL_ETH_MACADDR_OCTETS; i++)
             {
                 Insert(xlEthDataFrame, ((int)MEMORYMAP_ETH.XL_ETH_DATAFRAME_TX_SOURCEMAC) + i, data.sourceMAC[i]);
             }
@@ -1586,12 +1586,12 @@ namespace vxlapi_NET
                 eventBuffer.tagData.frameRxOk.dataLen = Extract_USHORT(byteArray, ((int)MEMORYMAP_ETH.XL_ETH_EVENT_TAGDATA_DATAFRAME_RX_DATALEN));
                 eventBuffer.tagData.frameRxOk.fcs = Extract_UINT(byteArray, ((int)MEMORYMAP_ETH.XL_ETH_EVENT_TAGDATA_DATAFRAME_RX_FCS));
 
-                for (int i = 0; i < 6; i++)
+                for (int i = 0; i < XLDefine.XL_ETH_MACADDR_OCTETS; i++)
                 {
                     eventBuffer.tagData.frameRxOk.destMAC[i] = Extract_BYTE(byteArray, ((int)MEMORYMAP_ETH.XL_ETH_EVENT_TAGDATA_DATAFRAME_RX_DESTMAC) + i);
                 }
 
-                for (int i = 0; i < 6; i++)
+                for (int i = 0; i < XLDefine.XL_ETH_MACADDR_OCTETS; i++)
                 {
                     eventBuffer.tagData.frameRxOk.sourceMAC[i] = Extract_BYTE(byteArray, ((int)MEMORYMAP_ETH.XL_ETH_EVENT_TAGDATA_DATAFRAME_RX_SOURCEMAC) + i);
                 }
@@ -1617,12 +1617,12 @@ namespace vxlapi_NET
                 eventBuffer.tagData.frameTxAck.flags = (XLDefine.XLethernet_TX_Flags)Extract_UINT(byteArray, ((int)MEMORYMAP_ETH.XL_ETH_EVENT_TAGDATA_DATAFRAME_RX_FRAMEDURATION));
                 eventBuffer.tagData.frameTxAck.dataLen = Extract_USHORT(byteArray, ((int)MEMORYMAP_ETH.XL_ETH_EVENT_TAGDATA_DATAFRAME_RX_DATALEN));
 
-                for (int i = 0; i < 6; i++)
+                for (int i = 0; i < XLDefine.XL_ETH_MACADDR_OCTETS; i++)
                 {
                     eventBuffer.tagData.frameTxAck.destMAC[i] = Extract_BYTE(byteArray, ((int)MEMORYMAP_ETH.XL_ETH_EVENT_TAGDATA_DATAFRAME_RX_DESTMAC) + i);
                 }
 
-                for (int i = 0; i < 6; i++)
+                for (int i = 0; i < XLDefine.XL_ETH_MACADDR_OCTETS; i++)
                 {
                     eventBuffer.tagData.frameTxAck.sourceMAC[i] = Extract_BYTE(byteArray, ((int)MEMORYMAP_ETH.XL_ETH_EVENT_TAGDATA_DATAFRAME_RX_SOURCEMAC) + i);
                 }
@@ -1648,12 +1648,12 @@ namespace vxlapi_NET
                 eventBuffer.tagData.frameTxAckOtherApp.flags = (XLDefine.XLethernet_TX_Flags)Extract_UINT(byteArray, ((int)MEMORYMAP_ETH.XL_ETH_EVENT_TAGDATA_DATAFRAME_RX_FRAMEDURATION));
                 eventBuffer.tagData.frameTxAckOtherApp.dataLen = Extract_USHORT(byteArray, ((int)MEMORYMAP_ETH.XL_ETH_EVENT_TAGDATA_DATAFRAME_RX_DATALEN));
 
-                for (int i = 0; i < 6; i++)
+                for (int i = 0; i < XLDefine.XL_ETH_MACADDR_OCTETS; i++)
                 {
                     eventBuffer.tagData.frameTxAckOtherApp.destMAC[i] = Extract_BYTE(byteArray, ((int)MEMORYMAP_ETH.XL_ETH_EVENT_TAGDATA_DATAFRAME_RX_DESTMAC) + i);
                 }
 
-                for (int i = 0; i < 6; i++)
+                for (int i = 0; i < XLDefine.XL_ETH_MACADDR_OCTETS; i++)
                 {
                     eventBuffer.tagData.frameTxAckOtherApp.sourceMAC[i] = Extract_BYTE(byteArray, ((int)MEMORYMAP_ETH.XL_ETH_EVENT_TAGDATA_DATAFRAME_RX_SOURCEMAC) + i);
                 }
@@ -1680,12 +1680,12 @@ namespace vxlapi_NET
                 eventBuffer.tagData.frameTxAckSwitch.flags = (XLDefine.XLethernet_TX_Flags)Extract_UINT(byteArray, ((int)MEMORYMAP_ETH.XL_ETH_EVENT_TAGDATA_DATAFRAME_RX_FRAMEDURATION));
                 eventBuffer.tagData.frameTxAckSwitch.dataLen = Extract_USHORT(byteArray, ((int)MEMORYMAP_ETH.XL_ETH_EVENT_TAGDATA_DATAFRAME_RX_DATALEN));
 
-                for (int i = 0; i < 6; i++)
+                for (int i = 0; i < XLDefine.XL_ETH_MACADDR_OCTETS; i++)
                 {
                     eventBuffer.tagData.frameTxAckSwitch.destMAC[i] = Extract_BYTE(byteArray, ((int)MEMORYMAP_ETH.XL_ETH_EVENT_TAGDATA_DATAFRAME_RX_DESTMAC) + i);
                 }
 
-                for (int i = 0; i < 6; i++)
+                for (int i = 0; i < XLDefine.XL_ETH_MACADDR_OCTETS; i++)
                 {
                     eventBuffer.tagData.frameTxAckSwitch.sourceMAC[i] = Extract_BYTE(byteArray, ((int)MEMORYMAP_ETH.XL_ETH_EVENT_TAGDATA_DATAFRAME_RX_SOURCEMAC) + i);
                 }
@@ -1713,12 +1713,12 @@ namespace vxlapi_NET
                 eventBuffer.tagData.frameTxError.txFrame.flags = (XLDefine.XLethernet_TX_Flags)Extract_UINT(byteArray, ((int)MEMORYMAP_ETH.XL_ETH_EVENT_TAGDATA_DATAFRAME_TXERROR_FLAGS));
                 eventBuffer.tagData.frameTxError.txFrame.dataLen = Extract_USHORT(byteArray, ((int)MEMORYMAP_ETH.XL_ETH_EVENT_TAGDATA_DATAFRAME_TXERROR_DATALEN));
 
-                for (int i = 0; i < 6; i++)
+                for (int i = 0; i < XLDefine.XL_ETH_MACADDR_OCTETS; i++)
                 {
                     eventBuffer.tagData.frameTxError.txFrame.destMAC[i] = Extract_BYTE(byteArray, ((int)MEMORYMAP_ETH.XL_ETH_EVENT_TAGDATA_DATAFRAME_TXERROR_DESTMAC) + i);
                 }
 
-                for (int i = 0; i < 6; i++)
+                for (int i = 0; i < XLDefine.XL_ETH_MACADDR_OCTETS; i++)
                 {
                     eventBuffer.tagData.frameTxError.txFrame.sourceMAC[i] = Extract_BYTE(byteArray, ((int)MEMORYMAP_ETH.XL_ETH_EVENT_TAGDATA_DATAFRAME_TXERROR_SOURCEMAC) + i);
                 }
@@ -1746,12 +1746,12 @@ namespace vxlapi_NET
                 eventBuffer.tagData.frameTxErrorOtherApp.txFrame.flags = (XLDefine.XLethernet_TX_Flags)Extract_UINT(byteArray, ((int)MEMORYMAP_ETH.XL_ETH_EVENT_TAGDATA_DATAFRAME_TXERROR_FLAGS));
                 eventBuffer.tagData.frameTxErrorOtherApp.txFrame.dataLen = Extract_USHORT(byteArray, ((int)MEMORYMAP_ETH.XL_ETH_EVENT_TAGDATA_DATAFRAME_TXERROR_DATALEN));
 
-                for (int i = 0; i < 6; i++)
+                for (int i = 0; i < XLDefine.XL_ETH_MACADDR_OCTETS; i++)
                 {
                     eventBuffer.tagData.frameTxErrorOtherApp.txFrame.destMAC[i] = Extract_BYTE(byteArray, ((int)MEMORYMAP_ETH.XL_ETH_EVENT_TAGDATA_DATAFRAME_TXERROR_DESTMAC) + i);
                 }
 
-                for (int i = 0; i < 6; i++)
+                for (int i = 0; i < XLDefine.XL_ETH_MACADDR_OCTETS; i++)
                 {
                     eventBuffer.tagData.frameTxErrorOtherApp.txFrame.sourceMAC[i] = Extract_BYTE(byteArray, ((int)MEMORYMAP_ETH.XL_ETH_EVENT_TAGDATA_DATAFRAME_TXERROR_SOURCEMAC) + i);
                 }
@@ -1779,12 +1779,12 @@ namespace vxlapi_NET
                 eventBuffer.tagData.frameTxErrorSwitch.txFrame.flags = (XLDefine.XLethernet_TX_Flags)Extract_UINT(byteArray, ((int)MEMORYMAP_ETH.XL_ETH_EVENT_TAGDATA_DATAFRAME_TXERROR_FLAGS));
                 eventBuffer.tagData.frameTxErrorSwitch.txFrame.dataLen = Extract_USHORT(byteArray, ((int)MEMORYMAP_ETH.XL_ETH_EVENT_TAGDATA_DATAFRAME_TXERROR_DATALEN));
 
-                for (int i = 0; i < 6; i++)
+                for (int i = 0; i < XLDefine.XL_ETH_MACADDR_OCTETS; i++)
                 {
                     eventBuffer.tagData.frameTxErrorSwitch.txFrame.destMAC[i] = Extract_BYTE(byteArray, ((int)MEMORYMAP_ETH.XL_ETH_EVENT_TAGDATA_DATAFRAME_TXERROR_DESTMAC) + i);
                 }
 
-                for (int i = 0; i < 6; i++)
+                for (int i = 0; i < XLDefine.XL_ETH_MACADDR_OCTETS; i++)
                 {
                     eventBuffer.tagData.frameTxErrorSwitch.txFrame.sourceMAC[i] = Extract_BYTE(byteArray, ((int)MEMORYMAP_ETH.XL_ETH_EVENT_TAGDATA_DATAFRAME_TXERROR_SOURCEMAC) + i);
                 }
@@ -1812,7 +1812,7 @@ namespace vxlapi_NET
                 eventBuffer.tagData.lostEvent.txAck.frameIdentifier = Extract_UINT(byteArray, ((int)MEMORYMAP_ETH.XL_ETH_EVENT_TAGDATA_DATAFRAME_LOSTEVENT_ACK_FRAMEID));
                 eventBuffer.tagData.lostEvent.txAck.fcs = Extract_UINT(byteArray, ((int)MEMORYMAP_ETH.XL_ETH_EVENT_TAGDATA_DATAFRAME_LOSTEVENT_ACK_FCS));
 				
-                for (int i = 0; i < 6; i++)
+                for (int i = 0; i < XLDefine.XL_ETH_MACADDR_OCTETS; i++)
                 {
                     eventBuffer.tagData.lostEvent.txAck.sourceMAC[i] = Extract_BYTE(byteArray, ((int)MEMORYMAP_ETH.XL_ETH_EVENT_TAGDATA_DATAFRAME_LOSTEVENT_ACK_SOURCEMAC) + i);
                 }
@@ -1823,7 +1823,7 @@ namespace vxlapi_NET
                 eventBuffer.tagData.lostEvent.txError.frameIdentifier = Extract_UINT(byteArray, ((int)MEMORYMAP_ETH.XL_ETH_EVENT_TAGDATA_DATAFRAME_LOSTEVENT_ERR_FRAMEID));
                 eventBuffer.tagData.lostEvent.txError.fcs = Extract_UINT(byteArray, ((int)MEMORYMAP_ETH.XL_ETH_EVENT_TAGDATA_DATAFRAME_LOSTEVENT_ERR_FCS));
 
-                for (int i = 0; i < 6; i++)
+                for (int i = 0; i < XLDefine.XL_ETH_MACADDR_OCTETS; i++)
                 {
                     eventBuffer.tagData.lostEvent.txError.sourceMAC[i] = Extract_BYTE(byteArray, ((int)MEMORYMAP_ETH.XL_ETH_EVENT_TAGDATA_DATAFRAME_LOSTEVENT_ERR_SOURCEMAC) + i);
                 }
@@ -2068,8 +2068,7 @@ namespace vxlapi_NET
         /// <returns>a byte retrieved from the byte stream</returns>
         internal static byte Extract_BYTE(byte[] byteArray, int offset)
         {
-            byte tmp = (byte)byteArray[offset];
-            return tmp;
+            return byteArray[offset];
         }
 
         /// <summary>
