@@ -1372,7 +1372,7 @@ namespace vxlapi_NET
             XLClass.xl_event xlEvent = new XLClass.xl_event();
 
             xlEvent.tag = (XLDefine.XL_EventTags)XLMarshalling.Extract_BYTE(byteArray, ((Int32)MEMORYMAP_CANLIN.XL_EVENT_TAG));
-            xlEvent.chanIndex = (byte)XLMarshalling.Extract_BYTE(byteArray, ((Int32)MEMORYMAP_CANLIN.XL_EVENT_CHANINDEX));
+            xlEvent.chanIndex = XLMarshalling.Extract_BYTE(byteArray, ((Int32)MEMORYMAP_CANLIN.XL_EVENT_CHANINDEX));
             xlEvent.transId = XLMarshalling.Extract_USHORT(byteArray, ((Int32)MEMORYMAP_CANLIN.XL_EVENT_TRANSID));
             xlEvent.portHandle = XLMarshalling.Extract_USHORT(byteArray, ((Int32)MEMORYMAP_CANLIN.XL_EVENT_PORTHANDLE));
             xlEvent.flags = (XLDefine.XL_MessageFlags)XLMarshalling.Extract_BYTE(byteArray, ((Int32)MEMORYMAP_CANLIN.XL_EVENT_FLAGS));
@@ -1388,9 +1388,9 @@ namespace vxlapi_NET
                 xlEvent.tagData.can_Msg.res2 = XLMarshalling.Extract_UINT64(byteArray, ((Int32)MEMORYMAP_CANLIN.XL_EVENT_TAGDATA_CAN_RES2));
 
                 int datalen = xlEvent.tagData.can_Msg.dlc;
-                if (datalen > (int)8) // =XL_CAN_MAX_DATA_LEN
+                if (datalen > XLDefine.MAX_MSG_LEN)
                 {
-                    datalen = 8;
+                    datalen = XLDefine.MAX_MSG_LEN;
                 }
 
                 for (int i = 0; i < datalen; i++)
@@ -1406,9 +1406,9 @@ namespace vxlapi_NET
                 xlEvent.tagData.linMsgApi.linMsg.crc = XLMarshalling.Extract_BYTE(byteArray, ((Int32)MEMORYMAP_CANLIN.XL_EVENT_TAGDATA_LIN_CRC));
 
                 int datalen = xlEvent.tagData.linMsgApi.linMsg.dlc;
-                if (datalen > (int)8) // =XL_CAN_MAX_DATA_LEN
+                if (datalen > XLDefine.MAX_MSG_LEN)
                 {
-                    datalen = 8;
+                    datalen = XLDefine.MAX_MSG_LEN;
                 }
 
                 for (int i = 0; i < datalen; i++)
@@ -1436,21 +1436,21 @@ namespace vxlapi_NET
             else if (xlEvent.tag == XLDefine.XL_EventTags.XL_CHIP_STATE)
             {
                 xlEvent.tagData.chipState.busStatus = (XLDefine.XL_BusStatus)XLMarshalling.Extract_BYTE(byteArray, ((Int32)MEMORYMAP_CANLIN.XL_EVENT_TAGDATA_CHIP_STATE_BUS_STATUS));
-                xlEvent.tagData.chipState.rxErrorCounter = (byte)XLMarshalling.Extract_BYTE(byteArray, ((Int32)MEMORYMAP_CANLIN.XL_EVENT_TAGDATA_CHIP_STATE_RX_ERROR_COUNTER));
-                xlEvent.tagData.chipState.txErrorCounter = (byte)XLMarshalling.Extract_BYTE(byteArray, ((Int32)MEMORYMAP_CANLIN.XL_EVENT_TAGDATA_CHIP_STATE_TX_ERROR_COUNTER));
+                xlEvent.tagData.chipState.rxErrorCounter = XLMarshalling.Extract_BYTE(byteArray, ((Int32)MEMORYMAP_CANLIN.XL_EVENT_TAGDATA_CHIP_STATE_RX_ERROR_COUNTER));
+                xlEvent.tagData.chipState.txErrorCounter = XLMarshalling.Extract_BYTE(byteArray, ((Int32)MEMORYMAP_CANLIN.XL_EVENT_TAGDATA_CHIP_STATE_TX_ERROR_COUNTER));
             }
             else if (xlEvent.tag == XLDefine.XL_EventTags.XL_RECEIVE_DAIO_DATA)
             {
                 xlEvent.tagData.daioData.flags = (XLDefine.XL_DAIO_DataMask)XLMarshalling.Extract_USHORT(byteArray, ((Int32)MEMORYMAP_DAIO.XL_EVENT_TAGDATA_DAIO_DATA_FLAGS));
-                xlEvent.tagData.daioData.mask_analog = (byte)XLMarshalling.Extract_BYTE(byteArray, ((Int32)MEMORYMAP_DAIO.XL_EVENT_TAGDATA_DAIO_DATA_MASK_ANALOG));
-                xlEvent.tagData.daioData.mask_digital = (byte)XLMarshalling.Extract_BYTE(byteArray, ((Int32)MEMORYMAP_DAIO.XL_EVENT_TAGDATA_DAIO_DATA_MASK_DIG));
+                xlEvent.tagData.daioData.mask_analog = XLMarshalling.Extract_BYTE(byteArray, ((Int32)MEMORYMAP_DAIO.XL_EVENT_TAGDATA_DAIO_DATA_MASK_ANALOG));
+                xlEvent.tagData.daioData.mask_digital = XLMarshalling.Extract_BYTE(byteArray, ((Int32)MEMORYMAP_DAIO.XL_EVENT_TAGDATA_DAIO_DATA_MASK_DIG));
 
                 for (int i = 0; i < 4; i++)
                 {
                     xlEvent.tagData.daioData.value_analog[i] = XLMarshalling.Extract_USHORT(byteArray, ((Int32)MEMORYMAP_DAIO.XL_EVENT_TAGDATA_DAIO_DATA_VALUE_ANALOG + ((int)MEMORYMAP_DAIO.XL_EVENT_TAGDATA_DAIO_DATA_VALUE_ANALOG_JMP * i)));
                 }
 
-                xlEvent.tagData.daioData.value_digital = (byte)XLMarshalling.Extract_BYTE(byteArray, ((Int32)MEMORYMAP_DAIO.XL_EVENT_TAGDATA_DAIO_DATA_VALUE_DIG));
+                xlEvent.tagData.daioData.value_digital = XLMarshalling.Extract_BYTE(byteArray, ((Int32)MEMORYMAP_DAIO.XL_EVENT_TAGDATA_DAIO_DATA_VALUE_DIG));
                 xlEvent.tagData.daioData.pwm_frequency = XLMarshalling.Extract_UINT(byteArray, ((Int32)MEMORYMAP_DAIO.XL_EVENT_TAGDATA_DAIO_DATA_PWM_FREQ));
                 xlEvent.tagData.daioData.pwm_value = XLMarshalling.Extract_USHORT(byteArray, ((Int32)MEMORYMAP_DAIO.XL_EVENT_TAGDATA_DAIO_DATA_PWM_VALUE));
                 xlEvent.tagData.daioData.timestamp_correction = XLMarshalling.Extract_UINT(byteArray, ((Int32)MEMORYMAP_DAIO.XL_EVENT_TAGDATA_DAIO_DATA_TIMESTAMP_CORR));
@@ -1878,9 +1878,9 @@ namespace vxlapi_NET
                 Insert(eventByteArray, ((Int32)MEMORYMAP_CANLIN.XL_EVENT_TAGDATA_CAN_RES2), xlEvent.tagData.can_Msg.res2);
 
                 datalen = xlEvent.tagData.can_Msg.dlc;
-                if (datalen > 8) // XL_CAN_MAX_DATA_LEN
+                if (datalen > XLDefine.MAX_MSG_LEN)
                 {
-                    datalen = 8; // XL_CAN_MAX_DATA_LEN
+                    datalen = XLDefine.MAX_MSG_LEN;
                 }
 
                 for (int i = 0; i < datalen; i++)
@@ -1895,9 +1895,9 @@ namespace vxlapi_NET
                 Insert(eventByteArray, ((Int32)MEMORYMAP_CANLIN.XL_EVENT_TAGDATA_LIN_FLAGS), (UInt16)xlEvent.tagData.linMsgApi.linMsg.flags);
 
                 datalen = xlEvent.tagData.linMsgApi.linMsg.dlc;
-                if (datalen > 8) // XL_CAN_MAX_DATA_LEN
+                if (datalen > XLDefine.MAX_MSG_LEN)
                 {
-                    datalen = 8; // XL_CAN_MAX_DATA_LEN
+                    datalen = XLDefine.MAX_MSG_LEN;
                 }
                 for (int i = 0; i < datalen; i++)
                 {
@@ -1957,9 +1957,9 @@ namespace vxlapi_NET
             else
             {
                 datalen = xlEvent.tagData.can_Msg.dlc;
-                if (datalen > 8) // XL_CAN_MAX_DATA_LEN
+                if (datalen > XLDefine.MAX_MSG_LEN)
                 {
-                    datalen = 8; // XL_CAN_MAX_DATA_LEN
+                    datalen = XLDefine.MAX_MSG_LEN;
                 }
                 for (int i = 0; i < datalen; i++)
                 {
