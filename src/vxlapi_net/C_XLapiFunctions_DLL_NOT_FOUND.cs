@@ -1,7 +1,4 @@
 using System;
-using System.Text;                              // StringBuilder
-
-using vxlapi_NET;
 
 namespace vxlapi_NET
 {
@@ -52,7 +49,7 @@ namespace vxlapi_NET
 
         public IntPtr internal_dll_xlCanGetEventString(byte[] messages_byteArray)
         {
-            return new IntPtr(203);
+            return new IntPtr((int)XLDefine.XL_Status.XL_ERR_DLL_NOT_FOUND);
         }
 
         public XLDefine.XL_Status internal_dll_xlCanSetChannelOutput(
@@ -384,14 +381,12 @@ namespace vxlapi_NET
 
         public IntPtr internal_dll_xlGetEventString(byte[] xlEvent)
         {
-            IntPtr pointer = new IntPtr(203);
-            return (pointer);
+            return new IntPtr((int)XLDefine.XL_Status.XL_ERR_DLL_NOT_FOUND);
         }
 
         public IntPtr internal_dll_xlGetErrorString(short status)
         {
-            IntPtr pointer = new IntPtr(203);
-            return (pointer);
+            return new IntPtr((int)XLDefine.XL_Status.XL_ERR_DLL_NOT_FOUND);
         }
 
         public XLDefine.XL_Status internal_dll_xlGetSyncTime(Int32 portHandle, ref UInt64 time)

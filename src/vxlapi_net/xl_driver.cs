@@ -1,10 +1,6 @@
 using System;
 using System.Collections.Generic;
-using System.Threading;
-using System.Reflection;
 using System.Runtime.InteropServices;
-using System.Diagnostics;
-using System.Security.Permissions;
 
 namespace vxlapi_NET
 {
