@@ -60,7 +60,7 @@ namespace vxlapi_NET
 
     public class xlSingleChannelCAN_Port
     {
-        private XLDriver comfort;
+        private XLDriver xlDriver;
         private C_XLapiLoader xlAPILoader = new C_XLapiLoader();
         private XLClass.xl_driver_config driverConf = new XLClass.xl_driver_config();
         private UInt32 messageCount = 1;
@@ -82,31 +82,31 @@ namespace vxlapi_NET
         private XLDefine.XL_Status initPort(String appName, UInt32 appChannel)
         {
             XLDefine.XL_Status status = XLDefine.XL_Status.XL_SUCCESS;
-            comfort = new XLDriver();
+            xlDriver = new XLDriver();
 
-            status = comfort.XL_OpenDriver();
+            status = xlDriver.XL_OpenDriver();
             if (status != XLDefine.XL_Status.XL_SUCCESS) return status;
             
-            status = comfort.XL_GetApplConfig(appName, appChannel, ref hwType, ref hwIndex, ref hwChannel, busType);
+            status = xlDriver.XL_GetApplConfig(appName, appChannel, ref hwType, ref hwIndex, ref hwChannel, busType);
             if (status != XLDefine.XL_Status.XL_SUCCESS)
             {
                 // Set as none configured
-                comfort.XL_SetApplConfig(appName, 0, XLDefine.XL_HardwareType.XL_HWTYPE_NONE, 0, 0, XLDefine.XL_BusTypes.XL_BUS_TYPE_NONE);
-                comfort.XL_SetApplConfig(appName, 1, XLDefine.XL_HardwareType.XL_HWTYPE_NONE, 0, 0, XLDefine.XL_BusTypes.XL_BUS_TYPE_NONE);                
+                xlDriver.XL_SetApplConfig(appName, 0, XLDefine.XL_HardwareType.XL_HWTYPE_NONE, 0, 0, XLDefine.XL_BusTypes.XL_BUS_TYPE_NONE);
+                xlDriver.XL_SetApplConfig(appName, 1, XLDefine.XL_HardwareType.XL_HWTYPE_NONE, 0, 0, XLDefine.XL_BusTypes.XL_BUS_TYPE_NONE);                
                 return status;
             }
-            status = comfort.XL_GetDriverConfig(ref driverConf);
+            status = xlDriver.XL_GetDriverConfig(ref driverConf);
             if (status != XLDefine.XL_Status.XL_SUCCESS) return status;
 
-            accessMask = comfort.XL_GetChannelMask(hwType, (int)hwIndex, (int)hwChannel);            
+            accessMask = xlDriver.XL_GetChannelMask(hwType, (int)hwIndex, (int)hwChannel);            
             // Variable xPortHandle has to be an INPUT in XL_OpenPort. It is used as ID for the port
             // being opened.
             permissionMask = accessMask;
 
-            status = comfort.XL_OpenPort(ref portHandle, appName, accessMask, ref permissionMask, 4096, XLDefine.XL_InterfaceVersion.XL_INTERFACE_VERSION_V3, busType);
+            status = xlDriver.XL_OpenPort(ref portHandle, appName, accessMask, ref permissionMask, 4096, XLDefine.XL_InterfaceVersion.XL_INTERFACE_VERSION_V3, busType);
             if (status != XLDefine.XL_Status.XL_SUCCESS) return status;
             
-            status = comfort.XL_SetNotification(portHandle, ref eventHandle, 1);
+            status = xlDriver.XL_SetNotification(portHandle, ref eventHandle, 1);
             if (status != XLDefine.XL_Status.XL_SUCCESS) return status;          
 
             return status;
@@ -118,21 +118,21 @@ namespace vxlapi_NET
             {
                 System.Console.WriteLine("\n\nPort initialization failed!\nEnsure having vxlapi.dll/vxlapi64.dll in the .NET wrapper folder.");
             }
-            comfort.XL_ClosePort(portHandle);
-            comfort.XL_CloseDriver();
+            xlDriver.XL_ClosePort(portHandle);
+            xlDriver.XL_CloseDriver();
             if (initPort(appName, appChannel) != XLDefine.XL_Status.XL_SUCCESS)
             {
                 // Initialization of the requested port failed
                 // Open Hardware Configuration dialog
                 System.Console.WriteLine("\n\nPort initialization failed!\nPlease check application settings of \"" + appName + "(channel: " + appChannel + ")\" \nand assign it to a real hardware channel.\nRestart application.");
-                comfort.XL_PopupHwConfig();
+                xlDriver.XL_PopupHwConfig();
             }
         }
 
 
         public bool xlActivate()
         {
-            if (comfort.XL_ActivateChannel(portHandle, accessMask, busType, flags) != XLDefine.XL_Status.XL_SUCCESS)
+            if (xlDriver.XL_ActivateChannel(portHandle, accessMask, busType, flags) != XLDefine.XL_Status.XL_SUCCESS)
             {
                 return false;
             }
@@ -142,7 +142,7 @@ namespace vxlapi_NET
 
         public bool xlCheckPort()
         {
-            if (comfort.XL_CanRequestChipState(portHandle, accessMask) != XLDefine.XL_Status.XL_SUCCESS)
+            if (xlDriver.XL_CanRequestChipState(portHandle, accessMask) != XLDefine.XL_Status.XL_SUCCESS)
             {
                 return false;
             }
@@ -174,12 +174,12 @@ namespace vxlapi_NET
 
         public bool xlClosePort()
         {
-            if (comfort.XL_DeactivateChannel(portHandle, accessMask) != XLDefine.XL_Status.XL_SUCCESS)
+            if (xlDriver.XL_DeactivateChannel(portHandle, accessMask) != XLDefine.XL_Status.XL_SUCCESS)
             {
                 return false;
             }
 
-            if (comfort.XL_ClosePort(portHandle) != XLDefine.XL_Status.XL_SUCCESS)
+            if (xlDriver.XL_ClosePort(portHandle) != XLDefine.XL_Status.XL_SUCCESS)
             {            
                 return false;
             }
@@ -189,7 +189,7 @@ namespace vxlapi_NET
 
         public bool xlCanAddAcceptanceRange(UInt32 first_id, UInt32 last_id)
         {
-            if (comfort.XL_CanAddAcceptanceRange(portHandle, accessMask,  first_id, last_id) != XLDefine.XL_Status.XL_SUCCESS)
+            if (xlDriver.XL_CanAddAcceptanceRange(portHandle, accessMask,  first_id, last_id) != XLDefine.XL_Status.XL_SUCCESS)
             {
                 return false;
             }
@@ -199,7 +199,7 @@ namespace vxlapi_NET
 
         public bool xlResetAcceptanceFilter()
         {
-            if (comfort.XL_CanRemoveAcceptanceRange(portHandle, accessMask, 0, 0x7FF) != XLDefine.XL_Status.XL_SUCCESS)
+            if (xlDriver.XL_CanRemoveAcceptanceRange(portHandle, accessMask, 0, 0x7FF) != XLDefine.XL_Status.XL_SUCCESS)
             {
                 return false;
             }
@@ -229,23 +229,23 @@ namespace vxlapi_NET
                     ((receivedEvent.tagData.can_Msg.flags & XLDefine.XL_MessageFlags.XL_CAN_MSG_FLAG_TX_COMPLETED) != XLDefine.XL_MessageFlags.XL_CAN_MSG_FLAG_TX_COMPLETED) &&
                     ((receivedEvent.tagData.can_Msg.flags & XLDefine.XL_MessageFlags.XL_CAN_MSG_FLAG_TX_REQUEST) != XLDefine.XL_MessageFlags.XL_CAN_MSG_FLAG_TX_REQUEST))
                 {
-                    System.Console.WriteLine(comfort.XL_GetEventString(receivedEvent));
+                    System.Console.WriteLine(xlDriver.XL_GetEventString(receivedEvent));
                 }
             }            
         }
 
         public XLDefine.XL_Status xlReceive(ref XLClass.xl_event rxEvent)
         {
-            return comfort.XL_Receive(portHandle, ref rxEvent);            
+            return xlDriver.XL_Receive(portHandle, ref rxEvent);            
         }
         public void xlPrintConfig()
         {
-            int ind = comfort.XL_GetChannelIndex(hwType, (int)hwIndex, (int)hwChannel);
+            int ind = xlDriver.XL_GetChannelIndex(hwType, (int)hwIndex, (int)hwChannel);
 
             System.Console.WriteLine("\n\nAPPLICATION CONFIGURATION");
             System.Console.WriteLine("-------------------------------------------------------------------\n");
             System.Console.WriteLine("Configured Hardware Channel : " + driverConf.channel[ind].name);
-            System.Console.WriteLine("Hardware Driver Version     : " + comfort.VersionToString(driverConf.channel[ind].driverVersion));
+            System.Console.WriteLine("Hardware Driver Version     : " + xlDriver.VersionToString(driverConf.channel[ind].driverVersion));
             System.Console.WriteLine("Used Transceiver            : " + driverConf.channel[ind].transceiverName);
             System.Console.WriteLine("Used Baud Rate              : " + driverConf.channel[ind].busParams.dataCan.bitrate);
             System.Console.WriteLine("-------------------------------------------------------------------\n");
