@@ -117,8 +117,8 @@ namespace vxlapi_NET
                 case XLDefine.XL_A429_EventTags.XL_A429_EV_TAG_BUS_STATISTIC:
                     tempXLevent.a429BusStatistic.busLoad = Extract_UINT(byteArray, 32);
                     tempXLevent.a429BusStatistic.res1[0] = Extract_UINT(byteArray, 36);
-                    tempXLevent.a429BusStatistic.res1[1] = Extract_UINT(byteArray, 37);
-                    tempXLevent.a429BusStatistic.res1[2] = Extract_UINT(byteArray, 38);
+                    tempXLevent.a429BusStatistic.res1[1] = Extract_UINT(byteArray, 40);
+                    tempXLevent.a429BusStatistic.res1[2] = Extract_UINT(byteArray, 44);
                     break;
 
                 case XLDefine.XL_A429_EventTags.XL_SYNC_PULSE:
